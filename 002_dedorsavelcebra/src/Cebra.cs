@@ -186,8 +186,8 @@ namespace de.dorsavel.cebra
         public static String getApplicationStartupPath(String tool, String prgID)
         {
             String library = de.dorsavel.util.DorsavelGeneralDll.getCOMDLLPath(prgID);
-            // An empty library path falls back to the current directory without any search.
-            if (library.Length == 0)
+            // An unknown or empty library path falls back to the current directory without any search.
+            if (library == null || library.Length == 0)
             {
                 return Environment.CurrentDirectory;
             }

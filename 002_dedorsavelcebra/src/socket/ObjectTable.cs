@@ -58,8 +58,8 @@ namespace de.dorsavel.cebra.socket {
         internal static Object getFromObjectTable(Identifiable obj)
         {
             long key = obj.getIdentifier();
-            if ((int)key == 1) return double.PositiveInfinity;
-            if ((int)key == 2) return double.NegativeInfinity;
+            if (key == 1) return double.PositiveInfinity;
+            if (key == 2) return double.NegativeInfinity;
             return objectTable[key];
         }
 

@@ -237,11 +237,11 @@ namespace de.dorsavel.cebra.socket {
             else
             {
                 if (Cebra.debug)
-                    cs = (new ToolClientDebug(toolName, t)).sender;
+                    cs = (new ToolClientDebug(tool, t)).sender;
                 else
-                    cs = (new ToolClient(toolName, t)).sender;
+                    cs = (new ToolClient(tool, t)).sender;
                 if (cs == null)
-                    tableOfTools.Remove(toolName);
+                    tableOfTools.Remove(tool);
 
                 return (cs);
             }

@@ -1,4 +1,3 @@
-using de.dorsavel.io;
 namespace de.dorsavel.types
 {
 	/// <summary> This class provides the basic functionality of object handles for

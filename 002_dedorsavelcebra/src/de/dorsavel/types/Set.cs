@@ -90,7 +90,7 @@ namespace de.dorsavel.types
 			if (s == null)
 				return this;
 			
-			Set ns = (Set)Clone();
+			Set ns = new Set(ToArray());
 			
 			{
 				object o;

@@ -116,9 +116,19 @@ namespace de.dorsavel.util
 		/// <returns>full path to COM DLL with specified progId or null if it can't be determined</returns>
 		public static System.String getCOMDLLPath(System.String programId)
 		{
-			// GetTypeFromProgID returns null for an unknown progId, so reading GUID then throws
-			// instead of this method returning null.
-			System.Guid clsid = System.Type.GetTypeFromProgID(programId).GUID;
+			// An unknown progId, or a runtime without COM, gives null.
+			System.Type comType;
+			try
+			{
+				comType = System.Type.GetTypeFromProgID(programId);
+			}
+			catch (System.Exception)
+			{
+				comType = null;
+			}
+			if (comType == null)
+				return null;
+			System.Guid clsid = comType.GUID;
             RegistryKey root = Registry.ClassesRoot;
             if (root != null) 
 			{

@@ -117,15 +117,13 @@ namespace de.dorsavel.util
 			do 
 			{
 				n = str.IndexOf((System.Char) token, lastpoint);
-				// The test is n > 0, so a separator at index 0 is not treated as a split point and
-				// stays in the first piece.
-				if (n > 0)
+				if (n >= 0)
 				{
 					lastpoint = n + 1;
 					points.Add(n);
 				}
 			}
-			while (n > 0);
+			while (n >= 0);
 			
 			points.Add(str.Length);
 			

@@ -237,9 +237,9 @@ namespace de.dorsavel.cebra.toolAPI
 				{
 					for (int j = oTypedArray[i].GetLowerBound(0); j <= oTypedArray[i].GetUpperBound(0); j++)
 					{
-						// Unlike the one- and two-dimensional overloads, Int64 values are boxed
-						// here without narrowing, so both branches do the same.
-						oArr[i,j] = oTypedArray[i][j];
+						// As in the one- and two-dimensional overloads, Int64 values are narrowed
+						// to Int32.
+						oArr[i,j] = Convert.ChangeType(oTypedArray[i][j], TypeCode.Int32);
 					}
 				}
 			}

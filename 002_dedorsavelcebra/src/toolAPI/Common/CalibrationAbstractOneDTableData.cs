@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using de.dorsavel.cebra.socket;
-using de.dorsavel.cebra.socket.types;
 
 namespace de.dorsavel.cebra.toolAPI.Common
 {

@@ -5,7 +5,6 @@ namespace de.dorsavel.cebra.toolAPI.Common
 	using ComSupport = Dorsavel.Base.ComSupport;
     using System.Runtime.InteropServices;
 	using de.dorsavel.types;
-	using INCA_API_COM;
     
     /// <summary>
     /// Base wrapper for calibration items. It holds the bound, increment and address queries shared

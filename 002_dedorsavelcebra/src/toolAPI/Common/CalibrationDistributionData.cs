@@ -5,7 +5,6 @@ namespace de.dorsavel.cebra.toolAPI.Common
 	using ComSupport = Dorsavel.Base.ComSupport;
     using System.Runtime.InteropServices;
 	using de.dorsavel.types;
-	using INCA_API_COM;
     
     /// <summary>
     /// Distribution wrapper. It derives from CalibrationArrayData but reports itself as a

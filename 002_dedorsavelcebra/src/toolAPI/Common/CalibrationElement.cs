@@ -5,7 +5,6 @@ namespace de.dorsavel.cebra.toolAPI.Common
 	using ComSupport = Dorsavel.Base.ComSupport;
     using System.Runtime.InteropServices;
 	using de.dorsavel.types;
-	using INCA_API_COM;
     
     /// <summary>
     /// COM wrapper for a calibration element. Its data items are identified as calibration items.

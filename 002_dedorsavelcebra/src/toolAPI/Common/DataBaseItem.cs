@@ -194,7 +194,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
                     // Entries that the parent folder cannot identify are skipped, so the result
                     // can be shorter than the tool's collection. If the parent folder is null, the
                     // generic catch below logs the error and gives null.
-                    DataBaseItem item = base.GetParentFolder().identifyComponent(remoteObjectsFromCollection[i]);
+                    DataBaseItem item = GetParentFolder().identifyComponent(remoteObjectsFromCollection[i]);
                     if (item != null)
                     {
                         list.Add(item);

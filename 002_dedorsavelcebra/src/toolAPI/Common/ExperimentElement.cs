@@ -120,7 +120,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				// Construction is left to CalibrationDataItem.factory, and any exception it throws
 				// is logged and turned into null.
-				return CalibrationDataItem.factory(this, obj);
+				return (CalibrationDataItem)CalibrationDataItem.factory(this, obj);
 			}
 			catch (Exception ex)
 			{

@@ -605,25 +605,25 @@ public class ExperimentView : View, ExperimentView_Dispatch
     {
         // This conversion also sits outside any try block, so an exception from it reaches the COM
         // caller instead of being logged here.
-        var edis = Common.Adapter.ToArray1Object<ExperimentDataItem>(edi);
+        var edis = Adapter.ToArray1Object<ExperimentDataItem>(edi);
         return OpenViewsForExperimentDataItems(edis);
     }
 
     bool ExperimentView_Dispatch.OpenViewsForExperimentElements(object el)
     {
-        var els = Common.Adapter.ToArray1Object<ExperimentElement>(el);
+        var els = Adapter.ToArray1Object<ExperimentElement>(el);
         return OpenViewsForExperimentElements(els);
     }
 
     bool ExperimentView_Dispatch.OpenViewsForMeasureDataItemsWithMaxLabels(object mdi, int amount)
     {
-        var mdis = Common.Adapter.ToArray1Object<MeasureDataItem>(mdi);
+        var mdis = Adapter.ToArray1Object<MeasureDataItem>(mdi);
         return OpenViewsForMeasureDataItemsWithMaxLabels(mdis, amount);
     }
 
     bool ExperimentView_Dispatch.OpenViewsForMeasureElementsWithMaxLabels(object el, int amount)
     {
-        var els = Common.Adapter.ToArray1Object<MeasureElement>(el);
+        var els = Adapter.ToArray1Object<MeasureElement>(el);
         return OpenViewsForMeasureElementsWithMaxLabels(els, amount);
     }
 
@@ -641,19 +641,19 @@ public class ExperimentView : View, ExperimentView_Dispatch
 
     bool ExperimentView_Dispatch.UpdateViewsForExperimentDataItems(object edi)
     {
-        var edis = Common.Adapter.ToArray1Object<ExperimentDataItem>(edi);
+        var edis = Adapter.ToArray1Object<ExperimentDataItem>(edi);
         return UpdateViewsForExperimentDataItems(edis);
     }
 
     bool ExperimentView_Dispatch.UpdateViewsForExperimentElements(object el)
     {
-        var els = Common.Adapter.ToArray1Object<ExperimentElement>(el);
+        var els = Adapter.ToArray1Object<ExperimentElement>(el);
         return UpdateViewsForExperimentElements(els);
     }
 
     bool ExperimentView_Dispatch.WriteCalibrationElementsToDCMFile(object edi, string fileName)
     {
-        var edis = Common.Adapter.ToArray1Object<ExperimentDataItem>(edi);
+        var edis = Adapter.ToArray1Object<ExperimentDataItem>(edi);
         return WriteCalibrationElementsToDCMFile(edis, fileName);
     }
 }

@@ -1,6 +1,4 @@
-using de.dorsavel.util.internationalization;
 using de.dorsavel.cebra.socket;
-using de.dorsavel.cebra.toolAPI.io;
 using de.dorsavel.types;
 
 namespace de.dorsavel.cebra.toolAPI.Common

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using de.dorsavel.types;
-using de.dorsavel.util.internationalization;
 using de.dorsavel.cebra.socket;
 
 namespace de.dorsavel.cebra.toolAPI.Common

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using de.dorsavel.types;
 using de.dorsavel.cebra.socket;
-using de.dorsavel.util.internationalization;
-using de.dorsavel.cebra.toolAPI.io;
 
 namespace de.dorsavel.cebra.toolAPI.Common
 {

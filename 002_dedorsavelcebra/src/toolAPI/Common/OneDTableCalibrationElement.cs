@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using de.dorsavel.types;
 using de.dorsavel.cebra.socket;
-using de.dorsavel.util.internationalization;
 
 namespace de.dorsavel.cebra.toolAPI.Common
 {

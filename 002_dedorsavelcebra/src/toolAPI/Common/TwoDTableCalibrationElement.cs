@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using de.dorsavel.types;
-using de.dorsavel.xcp.connectivity;
-using de.dorsavel.cebra.api.inca;
 using de.dorsavel.cebra.socket;
 
 namespace de.dorsavel.cebra.toolAPI.Common {

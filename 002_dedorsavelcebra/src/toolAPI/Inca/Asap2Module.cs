@@ -364,7 +364,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         {
             // Arrays are passed through the Adapter before they are returned through the dispatch
             // interface, unlike the single-object members, which return the wrapper directly.
-            return Common.Adapter.ToObject<string>(this.GetAllAvailableCompuMethodTypes());
+            return Adapter.ToObject<string>(this.GetAllAvailableCompuMethodTypes());
         }
 
         /// <summary>
@@ -372,7 +372,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         object Asap2Module_Dispatch.GetAllCharacteristics()
         {
-            return Common.Adapter.ToObject<Asap2Characteristic>(this.GetAllCharacteristics());
+            return Adapter.ToObject<Asap2Characteristic>(this.GetAllCharacteristics());
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         object Asap2Module_Dispatch.GetAllCompuMethods()
         {
-            return Common.Adapter.ToObject<Asap2CompuMethod>(this.GetAllCompuMethods());
+            return Adapter.ToObject<Asap2CompuMethod>(this.GetAllCompuMethods());
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         object Asap2Module_Dispatch.GetAllElementNamesOfType(string aType)
         {
-            return Common.Adapter.ToObject<string>(this.GetAllElementNamesOfType(aType));
+            return Adapter.ToObject<string>(this.GetAllElementNamesOfType(aType));
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         object Asap2Module_Dispatch.GetAllFunctions()
         {
-            return Common.Adapter.ToObject<Asap2Function>(this.GetAllFunctions());
+            return Adapter.ToObject<Asap2Function>(this.GetAllFunctions());
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         object Asap2Module_Dispatch.GetAllGroups()
         {
-            return Common.Adapter.ToObject<Asap2Group>(this.GetAllGroups());
+            return Adapter.ToObject<Asap2Group>(this.GetAllGroups());
         }
 
         /// <summary>
@@ -412,7 +412,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         object Asap2Module_Dispatch.GetAllMeasurements()
         {
-            return Common.Adapter.ToObject<Asap2Measurement>(this.GetAllMeasurements());
+            return Adapter.ToObject<Asap2Measurement>(this.GetAllMeasurements());
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         object Asap2Module_Dispatch.GetAllRootFunctions()
         {
-            return Common.Adapter.ToObject<Asap2Function>(this.GetAllRootFunctions());
+            return Adapter.ToObject<Asap2Function>(this.GetAllRootFunctions());
         }
 
         /// <summary>
@@ -428,7 +428,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         object Asap2Module_Dispatch.GetAllRootGroups()
         {
-            return Common.Adapter.ToObject<Asap2Group>(this.GetAllRootGroups());
+            return Adapter.ToObject<Asap2Group>(this.GetAllRootGroups());
         }
 
         /// <summary>
@@ -436,7 +436,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         object Asap2Module_Dispatch.GetAllUnreferencedCharacteristics()
         {
-            return Common.Adapter.ToObject<Asap2Characteristic>(this.GetAllUnreferencedCharacteristics());
+            return Adapter.ToObject<Asap2Characteristic>(this.GetAllUnreferencedCharacteristics());
         }
 
         /// <summary>

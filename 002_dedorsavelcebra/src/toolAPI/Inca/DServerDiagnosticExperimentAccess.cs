@@ -2,10 +2,8 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using de.dorsavel.cebra.toolAPI.application;
 using Dorsavel.Base.ComSupport.IncaComAPI.ClientProcess;
 using Dorsavel.Base.ComSupport;
-using de.dorsavel.cebra.toolAPI.util;
 using de.dorsavel.cebra.toolAPI.Inca;
 using IncaCOM.de.dorsavel.util;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using de.dorsavel.types.util;
 using de.dorsavel.cebra.socket;
 using de.dorsavel.cebra.toolAPI.Common;
 
@@ -81,7 +80,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca {
 				InstanceMethodCall methodCall =
 					createInstanceMethodCall("deleteInDataBase");
 				call(methodCall);
-				de.dorsavel.cebra.socket.RemoteObject result = methodCall.ResultRemoteObject;
+				de.dorsavel.types.Identifiable result = methodCall.ResultRemoteObject;
 				// Success is reported whenever the remote call returns without an exception. The
 				// result object does not affect the return value.
 				return true;

@@ -1,18 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 
-using de.dorsavel.cebra.util;
 using de.dorsavel.cebra.socket;
 using de.dorsavel.types;
-using de.dorsavel.utils;
 
 using de.dorsavel.cebra.toolAPI.Common;
-using de.dorsavel.cebra.toolAPI.Common.Exceptions;
 
-using de.dorsavel.cebra.toolAPI.Exception;
-using de.dorsavel.cebra.toolAPI.Diti;
 using de.dorsavel.cebra.toolAPI.Inca;
-using de.dorsavel.cebra.util.RMI;
 
 namespace de.dorsavel.cebra.toolAPI.Inca
 {
@@ -68,7 +62,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         // result has another type, the method returns false.
         InstanceMethodCall mc = createInstanceMethodCall("addAllLabels");
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -85,7 +79,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("addDestinationDatasetNamed:");
         mc.appendParameter(aCompleteDatasetPath);	
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -103,7 +97,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("addDestinationFile:");
         mc.appendParameter(aFileName);			
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -120,7 +114,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("addLabelListFromFile:");
         mc.appendParameter(aFileName);								
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -141,7 +135,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("addLabelsNamed:");
         mc.appendParameter(aLabelNameList);																				
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -158,7 +152,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("addLabelsByMask:");
         mc.appendParameter(aMask);											
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -175,7 +169,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("addFunctionsByMask:");
         mc.appendParameter(aMask);											
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -191,7 +185,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
       {
         InstanceMethodCall mc = createInstanceMethodCall("compare");								
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -207,7 +201,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
       {
         InstanceMethodCall mc = createInstanceMethodCall("copy");							
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -417,7 +411,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
       {
         InstanceMethodCall mc = createInstanceMethodCall("list");												
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -434,7 +428,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("listInDCMFormatFileName:");
         mc.appendParameter(aFileName);																		
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -451,7 +445,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("loadCDMConfigurationFromFile:");
         mc.appendParameter(aFileName);																				
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -469,7 +463,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("loadLabelListFromFile:");
         mc.appendParameter(aFileName);																			
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -490,7 +484,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("copyFromDCMFile:");
         mc.appendParameter(aFileName);																				
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -506,7 +500,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
       {
         InstanceMethodCall mc = createInstanceMethodCall("removeAllDestinations");																
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -522,7 +516,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
       {
         InstanceMethodCall mc = createInstanceMethodCall("removeAllLabels");																	
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -539,7 +533,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("removeLabelsNamed:");
         mc.appendParameter(aLabelNameList);																		
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -556,7 +550,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("removeLabelsByMask:");
         mc.appendParameter(aMask);																
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -594,7 +588,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("saveCDMConfigurationToFile:");
         mc.appendParameter(aFileName);																				
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -612,7 +606,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("saveLabelListToFile:");
         mc.appendParameter(aFileName);																			
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -629,7 +623,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("setDestinationDatasetNamed:");
         mc.appendParameter(aCompleteDatasetPath);																			
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -647,7 +641,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("setOutputFileFormat:");
         mc.appendParameter(anOutputFormat);																					
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -664,7 +658,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("setResultFilePath:");
         mc.appendParameter(aPath);	
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -684,7 +678,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("setResultFilePrefix:");
         mc.appendParameter(aPath);	
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -702,7 +696,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("setSourceDatasetNamed:");
         mc.appendParameter(aCompleteDatasetPath);																	
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)
@@ -719,7 +713,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         InstanceMethodCall mc = createInstanceMethodCall("setSourceFile:");
         mc.appendParameter(aFileName);															
         call(mc);
-        objRef h = mc.ResultRemoteObject;
+        Identifiable h = mc.ResultRemoteObject;
         return true;
       }
       catch (System.Exception)

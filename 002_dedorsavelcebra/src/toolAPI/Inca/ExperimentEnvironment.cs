@@ -2,9 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using de.dorsavel.cebra.socket;
-using de.dorsavel.cebra.logging;
 using de.dorsavel.cebra.toolAPI.Common;
-using de.dorsavel.cebra.toolAPI.Exceptions;
 using de.dorsavel.cebra.toolAPI.Inca;
 
 namespace de.dorsavel.cebra.toolAPI.Inca
@@ -94,7 +92,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 
 		        call(imc);
 
-		        de.dorsavel.types.Object result = imc.ResultRemoteObject;
+		        de.dorsavel.types.Identifiable result = imc.ResultRemoteObject;
 		        
 		        return true;
 		    }

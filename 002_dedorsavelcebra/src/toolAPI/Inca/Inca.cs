@@ -709,7 +709,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		{
 			// COM clients cannot receive typed .NET arrays directly, so arrays go through
 			// Adapter.ToObject; a null array stays null for the caller.
-			return cebra.toolAPI.Inca.Adapter.ToObject(GetAllSystemDescriptions());
+			return cebra.toolAPI.Adapter.ToObject(GetAllSystemDescriptions());
 		}
 
 		object Inca_Dispatch.GetCurrentDataBase()
@@ -720,12 +720,12 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 
 		object Inca_Dispatch.GetRecordingFileFormats()
 		{
-			return cebra.toolAPI.Inca.Adapter.ToObject(GetRecordingFileFormats());
+			return cebra.toolAPI.Adapter.ToObject(GetRecordingFileFormats());
 		}
 
 		object Inca_Dispatch.GetRecordingFileFormatsInternal()
 		{
-			return cebra.toolAPI.Inca.Adapter.ToObject(GetRecordingFileFormatsInternal());
+			return cebra.toolAPI.Adapter.ToObject(GetRecordingFileFormatsInternal());
 		}
 
 		object Inca_Dispatch.GetSystemDescription(string aName)
@@ -744,7 +744,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		/// </summary>
 		object Inca_Dispatch.GetAllToolboxNames()
 		{
-			return cebra.toolAPI.Inca.Adapter.ToObject(GetAllToolboxNames());
+			return cebra.toolAPI.Adapter.ToObject(GetAllToolboxNames());
 		}
 
 		object Inca_Dispatch.GetCDMToolbox()

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Dorsavel.Base.ComSupport.IncaComAPI.ClientProcess;
-using Dorsavel.Base.ComSupport.IPCClient.ReportingInternals;
-using IncaCOM.de.dorsavel.util;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace de.dorsavel.cebra.toolAPI.Inca {
@@ -70,7 +68,7 @@ public class CarbResponse  : CarbResponse_Dispatch
   private Int16[] ecus;
 
    object CarbResponse_Dispatch.EcuIds() {
-       return IncaDotNetToCOmAdapter.Adapter.ToObject(this.EcuIds()); 
+       return Adapter.ToObject(this.EcuIds()); 
    }
 
 

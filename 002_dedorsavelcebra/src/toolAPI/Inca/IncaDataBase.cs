@@ -215,7 +215,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 
 		object IncaDataBase_Dispatch.GetAllIncaFolders()
 		{
-			return cebra.toolAPI.Inca.Adapter.ToObject(GetAllIncaFolders());
+			return cebra.toolAPI.Adapter.ToObject(GetAllIncaFolders());
 		}
 
 		object IncaDataBase_Dispatch.GetIncaFolder(string folderName)
@@ -230,24 +230,24 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 
 		object IncaDataBase_Dispatch.BrowseItem(string itemName)
 		{
-			return cebra.toolAPI.Inca.Adapter.ToObject(BrowseItem(itemName));
+			return cebra.toolAPI.Adapter.ToObject(BrowseItem(itemName));
 		}
 
 		object IncaDataBase_Dispatch.BrowseItemInFolder(string itemName, string folderName)
 		{
-			return cebra.toolAPI.Inca.Adapter.ToObject(BrowseItemInFolder(itemName, folderName));
+			return cebra.toolAPI.Adapter.ToObject(BrowseItemInFolder(itemName, folderName));
 		}
 
 		bool IncaDataBase_Dispatch.ExportToFile(object items, string aFilePath, bool multipleFiles, bool withReferences)
 		{
 			// The COM variant is converted into a typed array before the base export is called.
-			de.dorsavel.cebra.toolAPI.Common.DataBaseItem[] aArray = cebra.toolAPI.Inca.Adapter.ToArray1Object<de.dorsavel.cebra.toolAPI.Common.DataBaseItem>(items);
+			de.dorsavel.cebra.toolAPI.Common.DataBaseItem[] aArray = cebra.toolAPI.Adapter.ToArray1Object<de.dorsavel.cebra.toolAPI.Common.DataBaseItem>(items);
 			return ExportToFile(aArray, aFilePath, multipleFiles, withReferences);
 		}
 
 		object IncaDataBase_Dispatch.GetAllFolders()
 		{
-			return cebra.toolAPI.Inca.Adapter.ToObject(GetAllFolders());
+			return cebra.toolAPI.Adapter.ToObject(GetAllFolders());
 		}
 
 		object IncaDataBase_Dispatch.GetFolder(string folderName)
@@ -272,7 +272,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 
 		object IncaDataBase_Dispatch.ImportItemsFromFile(string aFileName, bool overwriteFlag, bool discardImplFlag)
 		{
-			return cebra.toolAPI.Inca.Adapter.ToObject(ImportItemsFromFile(aFileName, overwriteFlag, discardImplFlag));
+			return cebra.toolAPI.Adapter.ToObject(ImportItemsFromFile(aFileName, overwriteFlag, discardImplFlag));
 		}
 
 		bool IncaDataBase_Dispatch.Remove(object dispatch_aFolderItem, bool recursive)

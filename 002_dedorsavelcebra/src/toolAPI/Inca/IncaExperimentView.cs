@@ -1,12 +1,9 @@
 using System;
 
 using System.Runtime.InteropServices;
-using de.dorsavel.cebra.@base;
-using de.dorsavel.cebra.comp;
-using de.dorsavel.cebra.cutl;
 using de.dorsavel.cebra.socket;
 using de.dorsavel.cebra.toolAPI.Common;
-using ArrayAdapter = de.dorsavel.cebra.toolAPI.Common.Adapter;
+using ArrayAdapter = de.dorsavel.cebra.toolAPI.Adapter;
 using de.dorsavel.types;
 
 namespace de.dorsavel.cebra.toolAPI.Inca

@@ -876,7 +876,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca {
         {
             try
             {
-                InstanceMethodCall call = createInstanceMethodCall("recordWithStartTrigger:stopTrigger:preTime:postTime");
+                InstanceMethodCall call = createInstanceMethodCall("recordWithStartTrigger:stopTrigger:preTime:postTime:");
                 // Same keyword-driven order as the method above: both formulas first, then
                 // pre-trigger time, then post-trigger time, unlike the parameter order of the
                 // signature.

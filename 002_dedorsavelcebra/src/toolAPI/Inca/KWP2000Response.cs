@@ -227,8 +227,8 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// <summary>
         /// COM clients get the payload as a plain object, converted through Adapter.ToObject.
         /// </summary>
-        object Inca.KWP2000Response_Dispatch.Data() {
-            return de.dorsavel.cebra.toolAPI.Inca.Adapter.ToObject<short>(this.Data());
+        object KWP2000Response_Dispatch.Data() {
+            return de.dorsavel.cebra.toolAPI.Adapter.ToObject<short>(this.Data());
         }
     }
 }

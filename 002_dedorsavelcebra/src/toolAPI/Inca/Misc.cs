@@ -225,7 +225,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			{
 				return null;
 			}
-			if (end > byteArray.Length)
+			if (end >= byteArray.Length)
 			{
 				return null;
 			}

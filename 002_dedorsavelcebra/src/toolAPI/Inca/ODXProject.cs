@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System;
 using de.dorsavel.cebra.toolAPI.Common;
-using de.dorsavel.types.util;
 using de.dorsavel.cebra.socket;
 
 namespace de.dorsavel.cebra.toolAPI.Inca

@@ -1,6 +1,4 @@
 using System;
-using de.dorsavel.tatoolinterface;
-using de.dorsavel.cebra.util;
 using de.dorsavel.cebra.socket;
 using de.dorsavel.cebra.toolAPI.Common;
 using de.dorsavel.types;
@@ -525,8 +523,8 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		}
 
         /// <summary>
-        /// Same shape as GetDataAddressRanges, but each range is read as strings. Null is returned
-        /// only on failure.
+        /// Same shape as GetDataAddressRanges, but each range is read as strings; a range that
+        /// comes as integers is written in hex. Null is returned only on failure.
         /// </summary>
         public virtual string [][] GetDataAddressRangesAsHexString()
 		{
@@ -542,11 +540,11 @@ namespace de.dorsavel.cebra.toolAPI.Inca
                     result[idx] = getStringsFromCollection(new OrderedCollection(this, returnObjects[idx]));
                     if (result[idx] == null)
                     {
-                        string[] buffer = getStringsFromCollection(new OrderedCollection(this, returnObjects[idx]));
+                        int[] buffer = getIntegerFromCollection(new OrderedCollection(this, returnObjects[idx]));
                         result[idx] = new string[buffer.Length];
                         for (int x = 0; x < buffer.Length; x++)
                         {
-                            result[idx][x] = buffer[x];
+                            result[idx][x] = buffer[x].ToString("X");
                         }
                     }
                 }

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using de.dorsavel.types;
-using de.dorsavel.types.exchangeTypes;
 using de.dorsavel.cebra.socket;
 using de.dorsavel.cebra.toolAPI.Common;
 using de.dorsavel.cebra.toolAPI.Inca;

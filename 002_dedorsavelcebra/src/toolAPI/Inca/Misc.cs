@@ -305,17 +305,13 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 				// still yields its final number.
 				if (System.Char.IsWhiteSpace(string_Renamed[k]) || k == i - 1)
 				{
+					// A final character that is not whitespace belongs to the token.
+					int end = System.Char.IsWhiteSpace(string_Renamed[k]) ? k : k + 1;
 					// Consecutive whitespace produces no empty tokens, because a token needs at
 					// least one character between separators.
-					if (k - j > 1)
+					if (end - j > 1)
 					{
-						if (k == i - 1)
-						{
-							// This step pushes the substring end past the final character so that
-							// character is included.
-							k++;
-						}
-						tmpSplit.Add(string_Renamed.Substring(j + 1, (k) - (j + 1)));
+						tmpSplit.Add(string_Renamed.Substring(j + 1, end - (j + 1)));
 					}
 					j = k;
 				}

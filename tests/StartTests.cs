@@ -13,7 +13,8 @@ namespace Tests
     /// </summary>
     public class StartTests
     {
-        internal const int Port = 30005;
+        /// <summary> The tool's port, from the Cebra/cebra.ini beside the tests. </summary>
+        internal static readonly int Port = int.Parse(new de.dorsavel.util.IniFile("Cebra/cebra.ini").IniReadValue("port", "INCA"));
 
         internal static bool Listening()
         {

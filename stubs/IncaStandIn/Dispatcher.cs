@@ -267,8 +267,8 @@ public partial class Dispatcher
 
 	/// <summary>
 	/// The object a getter names: a parent, a stored object, a child of that name, a child or ancestor
-	/// of the result kind, else a new child of that kind made on first use (a command without result
-	/// kind answers its receiver).
+	/// of the result kind, a stored object of that kind (e.g. the description a device was made from),
+	/// else a new child of that kind made on first use (a command without result kind answers its receiver).
 	/// </summary>
 	object ResolveObject(Obj o, string prop, Sig sig)
 	{
@@ -282,7 +282,8 @@ public partial class Dispatcher
 			var named = o.Children.FirstOrDefault(c => string.Equals(c.Name, p, StringComparison.OrdinalIgnoreCase));
 			if (named != null) return named;
 		}
-		var rel = known ? w.ChildrenOfKind(o, hint).FirstOrDefault() ?? Ancestors(o).FirstOrDefault(a => w.IsA(a, hint)) : null;
+		var rel = known ? w.ChildrenOfKind(o, hint).FirstOrDefault() ?? Ancestors(o).FirstOrDefault(a => w.IsA(a, hint))
+			?? o.Props.Values.OfType<Obj>().FirstOrDefault(v => w.IsA(v, hint)) : null;
 		if (rel != null || hint == null) return rel ?? o;
 		return o.Props[prop] = w.NewObj(hint, prop, o);
 	}

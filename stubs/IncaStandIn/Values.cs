@@ -84,9 +84,10 @@ public partial class Dispatcher
 	static string PropOf(string first) =>
 		Prefix(first, "get", out string x) || Prefix(first, "has", out x) || Prefix(first, "is", out x) ? x : Cap(first);
 
-	/// <summary>SampleRateOfSignalGroup → SampleRate; AllAcquisitionRatesFor → AllAcquisitionRates.</summary>
+	/// <summary>SampleRateOfSignalGroup → SampleRate; AllAcquisitionRatesFor → AllAcquisitionRates; AssignedFoo → Foo.</summary>
 	static string BaseProp(string prop)
 	{
+		if (Prefix(prop, "Assigned", out string assigned)) return assigned;
 		var m = Regex.Match(prop, "^(.+?)(For|Of|In|With)([A-Z].*)?$");
 		return m.Success ? m.Groups[1].Value : null;
 	}

@@ -173,6 +173,8 @@ public partial class Dispatcher
 			case "setDefaultCommParas":
 				o.Props["CommParas"] = o.Prop("DefaultCommParas");
 				return Enc("T", true);
+			case "startDiagnosticCommunication:timingParameter:baud:w1:w2:w3:w4Min:w4Max:w5:tiniL:wuP:activationLine:activationType:target:source:":
+				return Enc("B", Respond(o, new byte[] { 0x81 }));   // the ECU's answer to StartCommunication
 		}
 		return null;
 	}

@@ -176,9 +176,19 @@ namespace de.dorsavel.cebra.toolAPI
 			return elementsOf(collection).readRemoteObjectsAll();
 		}
 
+		/// <summary>
+		/// Null when the elements are not strings.
+		/// </summary>
 		public string[] getStringsFromCollection(OrderedCollection collection)
 		{
-			return elementsOf(collection).readStringsAll();
+			try
+			{
+				return elementsOf(collection).readStringsAll();
+			}
+			catch (WrongResultTypeException)
+			{
+				return null;
+			}
 		}
 
 		public bool[] getBooleanFromCollection(OrderedCollection collection)

@@ -128,17 +128,30 @@ public partial class Dispatcher
 
 	// ---------------- memory pages of workbase devices ----------------
 
-	/// <summary>readFrom&lt;Page&gt;At:length: and writeTo&lt;Page&gt;:startAddress:length: on a byte store per page.</summary>
+	/// <summary>
+	/// readFrom&lt;Page&gt;At:length: and writeTo&lt;Page&gt;:startAddress:length: on a byte store per page. Seeded
+	/// &lt;Page&gt;Content fills the page from the start of its first address range; where ranges are seeded
+	/// ([start, end) pairs in DataAddressRanges for the DataPage, ExRAMAddressRanges for the ExRAM), an access
+	/// must lie inside one of them.
+	/// </summary>
 	List<Item> MemoryAccess(Obj o, string sel, List<object> ps)
 	{
 		var m = Regex.Match(sel, "^(?:readFrom(\\w+)At:length:|writeTo(\\w+):startAddress:length:)$");
 		if (!m.Success) return null;
 		string page = m.Groups[1].Value + m.Groups[2].Value;
-		if (!o.Memory.TryGetValue(page, out var mem)) o.Memory[page] = mem = new Dictionary<long, byte>();
+		var ranges = AsList(o.Prop(Regex.Replace(page, "Page$", "") + "AddressRanges")).Select(AsList).ToList();
+		if (!o.Memory.TryGetValue(page, out var mem))
+		{
+			o.Memory[page] = mem = new Dictionary<long, byte>();
+			long first = ranges.Count > 0 && ranges[0].Count > 0 ? ToLong(ranges[0][0]) : 0;
+			byte[] content = ToBytes(o.Prop(page + "Content"));
+			for (int i = 0; i < content.Length; i++) mem[first + i] = content[i];
+		}
 		if (m.Groups[1].Success)
 		{
 			long addr = ToLong(ps[0]), len = ToLong(ps[1]);
 			if (len < 0 || len > 1 << 20) throw new Fault(999, "length out of range: " + len);
+			InRange(ranges, page, addr, len);
 			byte fill = (byte)ToLong(o.Prop("MemoryFill"));
 			var bytes = new byte[len];
 			for (long i = 0; i < len; i++) bytes[i] = mem.TryGetValue(addr + i, out byte b) ? b : fill;
@@ -147,8 +160,15 @@ public partial class Dispatcher
 		byte[] data = ToBytes(ps[0]);
 		long start = ToLong(ps[1]), count = ToLong(ps[2]);
 		if (count < 0 || data.Length < count) return Enc("T", false);
+		InRange(ranges, page, start, count);
 		for (long i = 0; i < count; i++) mem[start + i] = data[i];
 		return Enc("T", true);
+	}
+
+	static void InRange(List<List<object>> ranges, string page, long addr, long len)
+	{
+		if (ranges.Count > 0 && !ranges.Any(r => r.Count > 1 && addr >= ToLong(r[0]) && addr + len <= ToLong(r[1])))
+			throw new Fault(999, page + " has no address range for 0x" + addr.ToString("X") + " length " + len);
 	}
 
 	// ---------------- KWP2000 / CARB diagnostics ----------------

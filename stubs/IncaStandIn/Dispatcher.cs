@@ -422,8 +422,8 @@ public partial class Dispatcher
 	{
 		if (prop == null) return o.Name;
 		if (prop.EndsWith("AsHexString")) return "0x" + ToLong(o.Prop(prop.Substring(0, prop.Length - 11))).ToString("X", Inv);
-		var m = Regex.Match(prop, "^(\\w+?)(Label|Name|PathName|Path)$");
-		if (m.Success && o.Prop(m.Groups[1].Value) is Obj rel) return m.Groups[2].Value.StartsWith("Path") ? w.PathOf(rel) : rel.Name;
+		var m = Regex.Match(prop, "^(\\w+?)(Label|Name|PathName|DataBasePath|Path)$");   // WorkingDataSetDataBasePath: path of WorkingDataSet
+		if (m.Success && o.Prop(m.Groups[1].Value) is Obj rel) return m.Groups[2].Value.Contains("Path") ? w.PathOf(rel) : rel.Name;
 		if (prop.EndsWith("Path") || prop.EndsWith("PathName") || prop == "Location") return w.PathOf(o);
 		return prop.EndsWith("Type") || prop.EndsWith("TypeLabel") ? o.Kind : o.Name;
 	}

@@ -1,6 +1,7 @@
 // Part of the stand-in for the remote measurement and calibration tool: selectors that need real logic.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -30,7 +31,7 @@ public partial class Dispatcher
 
 	/// <summary>Selectors with their own logic; null when none applies.</summary>
 	List<Item> Special(Obj o, string sel, List<object> ps, Sig sig) =>
-		Licence(o, sel, sig) ?? Option(sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps);
+		Licence(o, sel, sig) ?? Option(sel, ps) ?? Monitor(o, sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps);
 
 	/// <summary>No licence feature is granted: every licence question is answered false.</summary>
 	List<Item> Licence(Obj o, string sel, Sig sig)
@@ -58,6 +59,27 @@ public partial class Dispatcher
 			&& (!(opt.Prop("Values") is List<object> values) || values.Any(a => string.Equals(ToStr(a), value, StringComparison.OrdinalIgnoreCase)));
 		if (allowed) opt.Props["Value"] = value;
 		return Enc("T", allowed);
+	}
+
+	/// <summary>The monitor window: the lines written since the last clear, saved into a file of an existing folder.</summary>
+	List<Item> Monitor(Obj o, string sel, List<object> ps)
+	{
+		var lines = o.Prop("MonitorLines") as List<object> ?? new List<object>();
+		switch (sel)
+		{
+			case "writeToMonitor:": lines.Add(ToStr(ps[0])); break;
+			case "writeReadyToMonitor": lines.Add(ToStr(o.Prop("MonitorReadyText"))); break;
+			case "clearMonitor": lines.Clear(); break;
+			case "saveMonitorContentsToPath:":
+			case "saveMonitorContentsToPath:fileName:":
+				string folder = ToStr(ps[0]), file = ps.Count > 1 ? ToStr(ps[1]) : ToStr(o.Prop("MonitorFileName"));
+				if (!Directory.Exists(folder) || file == "") return Enc("T", false);
+				File.WriteAllLines(Path.Combine(folder, file), lines.Select(ToStr));
+				return Enc("T", true);
+			default: return null;
+		}
+		o.Props["MonitorLines"] = lines;
+		return sel == "clearMonitor" ? Enc("R", o) : Enc("V", null);
 	}
 
 	// ---------------- calibration and measure values ----------------

@@ -33,12 +33,15 @@ public partial class Dispatcher
 	List<Item> Special(Obj o, string sel, List<object> ps, Sig sig) =>
 		Licence(o, sel, sig) ?? Option(sel, ps) ?? Monitor(o, sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps);
 
-	/// <summary>No licence feature is granted: every licence question is answered false.</summary>
+	/// <summary>No licence feature is granted: every licence question (not isSystemDefined) is answered false.</summary>
 	List<Item> Licence(Obj o, string sel, Sig sig)
 	{
 		bool licenceObject = w.IsA(o, "DorsavelLicenseFeature") || w.IsA(o, "DorsavelLicenseManager");
 		bool question = sig != null ? sig.Result == "T" : sel.StartsWith("is") || sel.StartsWith("has") || sel.StartsWith("check");
-		return sel == "existsValidMCELicense" || (licenceObject && question) ? Enc("T", false) : null;
+		if (licenceObject && sel == "version" && o.Prop("Version") == null && o.Prop("MajorVersion") != null)   // a user-defined feature
+			return Enc("Z", ToStr(o.Prop("MajorVersion")) + "." + ToStr(o.Prop("MinorVersion")));
+		// isSystemDefined grants nothing: it answers the stored flag through the generic rules
+		return sel == "existsValidMCELicense" || (licenceObject && question && sel != "isSystemDefined") ? Enc("T", false) : null;
 	}
 
 	/// <summary>API options and states are APIOption objects (Value, allowed Values, Information, ReadOnly).</summary>

@@ -17,6 +17,8 @@ namespace de.dorsavel.cebra.socket {
         public CebraServerSocket(int port)
         {
             listener = new TcpListener(IPAddress.Any, port);
+            // A port whose last connections are still closing can be taken again at once.
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             Thread accepter = new Thread(new ThreadStart(accept));
             accepter.Name = "Cebra server at port " + port;

@@ -209,12 +209,19 @@ public partial class Dispatcher
 		if (Prefix(first, "replace", out x)) return Ack(res, o, true);
 		if (Prefix(first, "set", out x))
 		{
+			// setStatusOfKeyVariablesListNamed:toValue: stores Status of the list of that name
+			if (n == 2 && OfNamed(o, x, ps[0], out Obj named, out string key))
+			{
+				if (named != null) SetProp(named, key, ps[1]);
+				return Ack(res, o, named != null);
+			}
 			// setA:b:c: stores A, B and C
 			for (int i = 0; i < n && i < kws.Length; i++)
 				SetProp(o, Cap(i == 0 ? x : Prefix(kws[i], "set", out string k) ? k : kws[i]), ps[i]);
 			return Ack(res, o, true);
 		}
-		if (n == 1 && o.Props.ContainsKey(Cap(first)) && !(o.Prop(Cap(first)) is Obj))
+		bool getter = !first.StartsWith("get") && sigs.Find(w.KindsOf(o), first, 0) is Sig g && w.IsA(o, g.Kind);
+		if (n == 1 && (o.Props.ContainsKey(Cap(first)) || getter) && !(o.Prop(Cap(first)) is Obj))
 		{
 			SetProp(o, Cap(first), ps[0]);   // keyword setters such as c0:
 			return Ack(res, o, true);
@@ -240,11 +247,21 @@ public partial class Dispatcher
 	/// <summary>A getter or query: stored value (keyed by the first parameter), related object, children, or a neutral value.</summary>
 	List<Item> Value(Obj o, string prop, string res, Sig sig, List<object> ps)
 	{
+		if (OfNamed(o, prop, ps.Count > 0 ? ps[0] : null, out Obj named, out string of))   // getStatusOfKeyVariablesListNamed:
+			return named == null ? Enc("V", null) : Enc(res ?? "*", named.Prop(of) ?? Neutral(res, named, of, sig.Selector));
 		string key = ps.Count > 0 ? ":" + ToStr(ps[0]) : null;
-		foreach (var p in new[] { prop, BaseProp(prop) })
+		string plain = prop.EndsWith("Double") ? prop.Substring(0, prop.Length - 6) : null;   // getHexTabDouble: HexTab as doubles
+		foreach (var p in new[] { prop, BaseProp(prop), plain })
 		{
 			object v = p == null ? null : (key != null ? o.Prop(p + key) : null) ?? o.Prop(p);
 			if (v != null && (res != "R" || v is Obj || v is List<object>)) return Enc(res ?? "*", v);
+		}
+		var nr = Regex.Match(prop, "NotReferencedBy(\\w+?)s?$");
+		if (nr.Success && sig.Hint != null && res.StartsWith("C:R") && KindWord(o, nr.Groups[1].Value) is string by)
+		{
+			// allCharacteristicLabelsNotReferencedByFunctions: children of the result kind that no function lists
+			var refs = w.ChildrenOfKind(o, by).SelectMany(r => r.Props.Values.OfType<List<object>>()).SelectMany(l => l).ToList();
+			return Enc(res, w.ChildrenOfKind(o, sig.Hint).Where(c => !refs.Contains(c)).Cast<object>().ToList());
 		}
 		if (res == "R") return Enc("R", ResolveObject(o, prop, sig));
 		bool listing = ps.Count == 0 || new[] { "get", "all", "browse" }.Any(v => sig.Selector.StartsWith(v));   // not e.g. import:...
@@ -256,13 +273,29 @@ public partial class Dispatcher
 		return Enc(res, Neutral(res, o, prop, sig.Selector));
 	}
 
-	/// <summary>For "getAllDataSetLabels"-like selectors: names (or paths) of the children of that kind.</summary>
+	/// <summary>
+	/// For "getAllDataSetLabels"-like selectors: names (or paths) of the children of that kind; a word
+	/// before the kind is a flag the children must have ("getAllReadOnlyDataSetLabels").
+	/// </summary>
 	List<object> ChildNames(Obj o, string prop)
 	{
-		var m = Regex.Match(prop, "^(?:All)?(?:API)?(\\w+?)s?(Label|Name|Path)s?$");
-		string kind = m.Groups[1].Value;
+		var m = Regex.Match(prop, "^(?:All|Available)?(?:API)?(\\w+?)s?(Label|Name|Path)s?$");
+		string kind = m.Groups[1].Value, flag = "";
+		for (int i = 1; i < kind.Length && !w.IsKnown(kind); i++)
+			if (char.IsUpper(kind[i]) && w.IsKnown(kind.Substring(i))) { flag = kind.Substring(0, i); kind = kind.Substring(i); }
 		if (!m.Success || !w.IsKnown(kind)) return null;
-		return w.ChildrenOfKind(o, kind).Select(c => (object)(m.Groups[2].Value == "Path" ? w.PathOf(c) : c.Name)).ToList();
+		return w.ChildrenOfKind(o, kind).Where(c => flag == "" || (c.Prop(flag) is object v && !(v is Obj) ? ToBool(v) : w.IsA(c, flag)))
+			.Select(c => (object)(m.Groups[2].Value == "Path" ? w.PathOf(c) : c.Name)).ToList();
+	}
+
+	/// <summary>"StatusOfKeyVariablesListNamed" and a name: the object of that kind and name (null if none) and the property.</summary>
+	bool OfNamed(Obj o, string prop, object name, out Obj named, out string key)
+	{
+		var m = Regex.Match(prop, "^(\\w+?)Of(\\w+?)Named$");
+		string kind = m.Success && name is string ? KindWord(o, m.Groups[2].Value) : null;
+		key = m.Groups[1].Value;
+		named = kind == null ? null : FindByName(o, (string)name, kind, false, null, new List<object>());
+		return kind != null;
 	}
 
 	/// <summary>
@@ -364,6 +397,7 @@ public partial class Dispatcher
 		{
 			c = w.NewObj(kind, nm, parent);
 			if (typeWord != null && !w.IsA(c, typeWord)) c.Is.Add(typeWord);
+			if (typeWord != null) c.Props["Type"] = typeWord;
 			if (source != null) c.Props["Description"] = source;
 			foreach (var kv in extra) c.Props[kv.Key] = kv.Value;
 		}

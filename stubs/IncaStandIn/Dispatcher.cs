@@ -50,6 +50,9 @@ public partial class Dispatcher
 		string sel = (string)it[1].Value;
 		int n = Convert.ToInt32(it[2].Value, Inv);
 		var rest = it.GetRange(3, it.Count - 3);
+		// a keyword selector takes one argument per colon, a unary one none
+		if (it[0].Type != 'X' && (sel.Contains(":") || sel.Length > 0 && char.IsLetter(sel[0])) && sel.Count(c => c == ':') != n)
+			throw new Fault(102, "wrong argument count (" + n + ") for #" + sel);
 		switch (it[0].Type)
 		{
 			case 'X': return Control(sel, Params(rest, n, null));

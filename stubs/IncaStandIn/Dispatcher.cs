@@ -212,11 +212,30 @@ public partial class Dispatcher
 		if (Prefix(first, "replace", out x)) return Ack(res, o, true);
 		if (Prefix(first, "set", out x))
 		{
-			// setA:b:c: stores A, B and C
+			// setA:b:c: stores A, B and C (B also in A's family: setRecordingHeaderComment:user: sets
+			// RecordingHeaderUser); setA:forB: stores A under the B given (A:name)
+			int forAt = Array.FindIndex(kws, k => Prefix(k, "for", out _));
 			for (int i = 0; i < n && i < kws.Length; i++)
-				SetProp(o, Cap(i == 0 ? x : Prefix(kws[i], "set", out string k) ? k : kws[i]), ps[i]);
+			{
+				if (i == 0 && forAt > 0 && forAt < n) { SetProp(o, Cap(x) + ":" + ToStr(ps[forAt]), ps[0]); continue; }
+				bool setWord = Prefix(kws[i], "set", out string k);
+				SetProp(o, Cap(i == 0 ? x : setWord ? k : kws[i]), ps[i]);
+				if (i > 0 && !setWord && Related(o, x, kws[i]) is string rel) SetProp(o, rel, ps[i]);
+			}
 			return Ack(res, o, true);
 		}
+		if ((Prefix(first, "activate", out x) || Prefix(first, "changeTo", out x)) && n == 1 && ps[0] is string wanted)
+		{
+			// activateScenarioNamed: / changeToDataSet: a thing of that kind (or in the receiver's list of its names)
+			x = StripNamed(x);
+			object target = w.IsKnown(x) ? FindByName(o, wanted, x, false, null, ps) ?? FindByName(w.Main, wanted, x, false, null, ps) : null;
+			if (target == null && AsList(o.Prop(x + "Names")).Any(e => ToStr(e) == wanted)) target = wanted;
+			if (target != null) o.Props["Active" + x] = target;
+			return Ack(res, o, target != null);
+		}
+		if (Regex.Match(first, "^is(\\w+)Active$") is Match active && active.Success && ps[0] is string label
+			&& o.Prop("AllActive" + active.Groups[1].Value + "s") is List<object> actives)
+			return Enc("T", actives.Any(e => ToStr(e) == label));   // isMeasureLabelActive: in getAllActiveMeasureLabels
 		if (n == 1 && o.Props.ContainsKey(Cap(first)) && !(o.Prop(Cap(first)) is Obj))
 		{
 			SetProp(o, Cap(first), ps[0]);   // keyword setters such as c0:
@@ -249,6 +268,8 @@ public partial class Dispatcher
 			object v = p == null ? null : (key != null ? o.Prop(p + key) : null) ?? o.Prop(p);
 			if (v != null && (res != "R" || v is Obj || v is List<object>)) return Enc(res ?? "*", v);
 		}
+		if (key != null && res == "Z" && new[] { prop, BaseProp(prop) }.Any(p => p != null && o.Props.Keys.Any(k => k.StartsWith(p + ":", StringComparison.OrdinalIgnoreCase))))
+			return Enc("V", null);   // a key that the keyed values (Prop:key) do not know
 		if (res == "R") return Enc("R", ResolveObject(o, prop, sig));
 		bool listing = ps.Count == 0 || new[] { "get", "all", "browse" }.Any(v => sig.Selector.StartsWith(v));   // not e.g. import:...
 		if ((res == "C:R" || res.StartsWith("C:R>")) && listing && sig.Hint != null)
@@ -257,6 +278,18 @@ public partial class Dispatcher
 			return Enc(res, w.ChildrenOfKind(o, k).Select(c => (object)c.Name).ToList());
 		if (res == "C:Z" && ChildNames(o, prop) is List<object> names) return Enc(res, names);
 		return Enc(res, Neutral(res, o, prop, sig.Selector));
+	}
+
+	/// <summary>
+	/// The property a later keyword sets in the family of the first (x): x's stem plus the keyword
+	/// (RecordingHeaderComment, user: → RecordingHeaderUser), else a stored property of x's first
+	/// word holding the keyword (RecordingFileName, path: → RecordingPathName). Null if only the keyword itself.
+	/// </summary>
+	string Related(Obj o, string x, string kw)
+	{
+		string stem = Regex.Replace(x, "[A-Z][a-z0-9]*$", ""), family = Regex.Match(x, "^[A-Z]?[a-z0-9]+").Value, name = stem + Cap(kw);
+		if (stem.Length == 0 || name == x) return null;
+		return o.Props.ContainsKey(name) ? name : o.Props.Keys.FirstOrDefault(k => k.StartsWith(family, StringComparison.Ordinal) && k.Contains(Cap(kw))) ?? name;
 	}
 
 	/// <summary>For "getAllDataSetLabels"-like selectors: names (or paths) of the children of that kind.</summary>

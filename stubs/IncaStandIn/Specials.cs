@@ -30,7 +30,8 @@ public partial class Dispatcher
 
 	/// <summary>Selectors with their own logic; null when none applies.</summary>
 	List<Item> Special(Obj o, string sel, List<object> ps, Sig sig) =>
-		Licence(o, sel, sig) ?? Option(sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps);
+		Licence(o, sel, sig) ?? Option(sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps)
+		?? Trigger(o, sel, ps) ?? Solver(o, sel, ps);
 
 	/// <summary>No licence feature is granted: every licence question is answered false.</summary>
 	List<Item> Licence(Obj o, string sel, Sig sig)
@@ -236,4 +237,62 @@ public partial class Dispatcher
 
 	/// <summary>1-based position of an acquisition rate in the device's seeded list (0 if unknown).</summary>
 	static long GroupNumber(Obj device, string rate) => AsList(device.Prop("AllAcquisitionRates")).Select(ToStr).ToList().IndexOf(rate) + 1;
+
+	// ---------------- recorder triggers ----------------
+
+	/// <summary>
+	/// isValidRecordingTriggerFormula: checks a formula; a recordWith... selector with an invalid
+	/// formula in a ...Trigger keyword answers false (and starts nothing). Null otherwise.
+	/// </summary>
+	List<Item> Trigger(Obj o, string sel, List<object> ps)
+	{
+		if (sel == "isValidRecordingTriggerFormula:") return Enc("T", ValidTrigger(o, ToStr(ps[0])));
+		if (!sel.StartsWith("recordWith")) return null;
+		string[] kws = sel.Split(':');
+		for (int i = 0; i < ps.Count; i++)
+			if (kws[i].Contains("Trigger") && ps[i] is string f && !ValidTrigger(o, f)) return Enc("T", false);
+		return null;
+	}
+
+	/// <summary>Operands (numbers, labels measured in the experiment) joined by its AllPossibleTriggerOperators.</summary>
+	bool ValidTrigger(Obj o, string formula)
+	{
+		var ops = AsList(o.Prop("AllPossibleTriggerOperators")).Select(ToStr).ToList();
+		var tokens = Regex.Matches(formula, "\\s*(-?\\d+(?:\\.\\d+)?|[A-Za-z_]\\w*|[^\\w\\s]+)\\s*").Cast<Match>().ToList();
+		if (tokens.Count % 2 == 0 || tokens.Sum(t => t.Length) != formula.Length) return false;
+		for (int i = 0; i < tokens.Count; i++)
+		{
+			string t = tokens[i].Groups[1].Value;
+			bool ok = i % 2 == 1 ? ops.Contains(t)
+				: double.TryParse(t, System.Globalization.NumberStyles.Float, Inv, out _) || w.Descendants(o).Any(c => w.IsA(c, "MeasureDataItem") && c.Name == t);
+			if (!ok) return false;
+		}
+		return true;
+	}
+
+	// ---------------- solver blocks of simulation experiments ----------------
+
+	/// <summary>
+	/// ExperimentSolver children: their integrator (one of AllSolverIntegratorLabels, set with its
+	/// dt and h) and its parameters (IntegratorParameterLabels). An unknown solver or parameter
+	/// is an error for a get and false for a set.
+	/// </summary>
+	List<Item> Solver(Obj o, string sel, List<object> ps)
+	{
+		var m = Regex.Match(sel, "^(?:set(\\w+)ForSolver:dt:h:|getIntegratorNameForSolver:|[gs]etIntegratorParameter:forSolver:(?:with:)?)$");
+		if (!m.Success) return null;
+		string name = ToStr(sel.Contains("Parameter:") ? ps[1] : ps[0]), algo = m.Groups[1].Value;
+		var solver = w.Descendants(o).FirstOrDefault(c => w.IsA(c, "ExperimentSolver") && c.Name == name);
+		bool known = sel.Contains("Parameter:") ? AsList(o.Prop("IntegratorParameterLabels")).Any(e => ToStr(e) == ToStr(ps[0]))
+			: algo == "" || AsList(o.Prop("AllSolverIntegratorLabels")).Any(e => ToStr(e) == algo);
+		if (sel.StartsWith("get"))
+		{
+			if (solver == null || !known) throw new Fault(999, solver == null ? "no solver " + name : "no integrator parameter " + ToStr(ps[0]));
+			return sel.Contains("Parameter:") ? Enc("D", solver.Prop(ToStr(ps[0]))) : Enc("Z", solver.Prop("IntegratorName"));
+		}
+		if (solver == null || !known) return Enc("T", false);
+		if (algo == "") solver.Props[ToStr(ps[0])] = ps[2];
+		else { solver.Props["IntegratorName"] = algo; solver.Props["dt"] = ps[1]; solver.Props["h"] = ps[2]; }
+		return Enc("T", true);
+	}
 }

@@ -224,7 +224,9 @@ public partial class Dispatcher
 		if ((res == "R" || res == null) && ps[0] is string name)
 		{
 			string hint = sig?.Hint ?? KindWord(o, StripNamed(word));
-			var found = FindByName(o, name, hint, sel.Contains("CaseInsensitive"), first.Contains("OID") ? "OID" : null, ps);
+			Obj scope = Scope(o, kws, ps);
+			var found = scope == null ? null : FindByName(scope, name, hint, sel.Contains("CaseInsensitive"), first.Contains("OID") ? "OID" : null, ps);
+			if (found != null && (first.Contains("TopFolder") || first.Contains("SubFolder")) && found.Parent != scope) found = null;   // only direct children
 			string prop = PropOf(first);
 			found ??= o.Prop(prop) as Obj ?? (BaseProp(prop) != null ? o.Prop(BaseProp(prop)) as Obj : null);   // getValue: <rate>
 			if (found != null) return Enc("R", found);
@@ -233,8 +235,15 @@ public partial class Dispatcher
 		}
 		if (sig == null) return null;
 		if (res.StartsWith("C:") && first.StartsWith("browse") && ps[0] is string pattern)
-			return Enc(res, Browse(o, pattern, sig.Hint, sel.Contains("CaseInsensitive"), ps));
+			return Enc(res, Scope(o, kws, ps) is Obj within ? Browse(within, pattern, sig.Hint, sel.Contains("CaseInsensitive"), ps) : new List<object>());
 		return Value(o, PropOf(first), res, sig, ps);
+	}
+
+	/// <summary>Where a lookup searches: the folder an inFolder: parameter names (null if there is none), else the receiver.</summary>
+	Obj Scope(Obj o, string[] kws, List<object> ps)
+	{
+		int i = Array.IndexOf(kws, "inFolder");
+		return i > 0 && i < ps.Count ? FindByName(o, ToStr(ps[i]), "Folder", false, null, new List<object>()) : o;
 	}
 
 	/// <summary>A getter or query: stored value (keyed by the first parameter), related object, children, or a neutral value.</summary>
@@ -294,7 +303,7 @@ public partial class Dispatcher
 		var cmp = ci ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
 		bool useHint = w.IsKnown(hint);
 		return FilterByParams(w.Descendants(scope).Where(c => !useHint || w.IsA(c, hint)), ps).FirstOrDefault(c => keyProp != null
-			? string.Equals(ToStr(c.Prop(keyProp)), name, cmp)
+			? string.Equals(ToStr(c.Prop(keyProp) ?? c.Id), name, cmp)   // an unseeded OID is the handle id
 			: string.Equals(c.Name, name, cmp) || string.Equals(c.Prop("Location") as string, name, cmp));
 	}
 
@@ -421,6 +430,8 @@ public partial class Dispatcher
 	string NeutralString(Obj o, string prop)
 	{
 		if (prop == null) return o.Name;
+		if (prop == "OID") return o.Id.ToString(Inv);
+		if (prop == "Location" && w.IsA(o, "DataBase")) return o.Name;   // a database opened by its location
 		if (prop.EndsWith("AsHexString")) return "0x" + ToLong(o.Prop(prop.Substring(0, prop.Length - 11))).ToString("X", Inv);
 		var m = Regex.Match(prop, "^(\\w+?)(Label|Name|PathName|Path)$");
 		if (m.Success && o.Prop(m.Groups[1].Value) is Obj rel) return m.Groups[2].Value.StartsWith("Path") ? w.PathOf(rel) : rel.Name;

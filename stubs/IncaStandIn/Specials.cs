@@ -30,7 +30,7 @@ public partial class Dispatcher
 
 	/// <summary>Selectors with their own logic; null when none applies.</summary>
 	List<Item> Special(Obj o, string sel, List<object> ps, Sig sig) =>
-		Licence(o, sel, sig) ?? Option(sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps);
+		Licence(o, sel, sig) ?? Option(sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps) ?? Items(o, sel, ps, sig);
 
 	/// <summary>No licence feature is granted: every licence question is answered false.</summary>
 	List<Item> Licence(Obj o, string sel, Sig sig)

@@ -721,7 +721,6 @@ namespace de.dorsavel.cebra.toolAPI.Common
             {
                 InstanceMethodCall call = base.createInstanceMethodCall("reparse");
                 this.call(call);
-                Identifiable resultRemoteObject = call.ResultRemoteObject;
                 return call.ResultBoolean;
             }
             catch (Exception exception)

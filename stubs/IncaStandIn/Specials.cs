@@ -32,7 +32,7 @@ public partial class Dispatcher
 	/// <summary>Selectors with their own logic; null when none applies.</summary>
 	List<Item> Special(Obj o, string sel, List<object> ps, Sig sig) =>
 		Licence(o, sel, sig) ?? Option(sel, ps) ?? Monitor(o, sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps)
-		?? Trigger(o, sel, ps) ?? Solver(o, sel, ps);
+		?? Trigger(o, sel, ps) ?? Solver(o, sel, ps) ?? Items(o, sel, ps, sig);
 
 	/// <summary>No licence feature is granted: every licence question (not isSystemDefined) is answered false.</summary>
 	List<Item> Licence(Obj o, string sel, Sig sig)

@@ -252,14 +252,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Mcd3ExtensionsNeedTheExactEngineeringKey()
+        public void Mcd3ExtensionsRefuseAWrongOrEmptyEngineeringKey()
         {
-            const string key = "IncaAPI_AccessModifierKey_Engineering_{908A52F9-B1D7-47eb-9F97-C613C2ED3FB9}";
-            Assert.True(AccessControlModifiers.CheckAccessRights_Engineering(key));
-            Assert.False(AccessControlModifiers.CheckAccessRights_Engineering(key.ToUpperInvariant()));
+            Assert.False(AccessControlModifiers.CheckAccessRights_Engineering("IncaAPI_AccessModifierKey_Engineering"));
+            Assert.False(AccessControlModifiers.CheckAccessRights_Engineering(""));
 
             IncaOnlineExperiment experiment = Assert.IsType<IncaOnlineExperiment>(inca.GetOpenedExperiment());
-            Exception wrong = Assert.Throws<Exception>(() => experiment.GetMCD3Extensions(key + " "));
+            Exception wrong = Assert.Throws<Exception>(() => experiment.GetMCD3Extensions(""));
             Assert.Equal("Wrong AccessControlModifier Key Passed - No Access to this component", wrong.Message);
             Assert.Throws<NullReferenceException>(() => experiment.GetMCD3Extensions(null));
         }

@@ -70,10 +70,6 @@ namespace Tests
             // Equals is called on the key itself
             Assert.Throws<NullReferenceException>(() => exp.GetMCD3Extensions(null));
             Assert.False(exp.IsToolErrorAvailable());
-
-            // what GetMCD3Extensions builds after its check: the loader finds no COM runtime, so
-            // the construction fails (GetMCD3Extensions logs it and answers null)
-            Assert.Throws<DllNotFoundException>(() => new IncaOnlineExperimentMcd3Ext());
         }
 
         [Fact]

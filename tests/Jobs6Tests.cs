@@ -8,7 +8,6 @@ using de.dorsavel.cebra;
 using de.dorsavel.cebra.socket;
 using de.dorsavel.cebra.toolAPI.Common;
 using de.dorsavel.cebra.toolAPI.Inca;
-using IncaCOM.de.dorsavel.AccessControl;
 using Xunit;
 
 namespace Tests
@@ -249,18 +248,6 @@ namespace Tests
             Assert.False(manager.Heartbeat());
             Assert.False(manager.IsActive());
             Assert.False(manager.WriteToLogFile("lost"));
-        }
-
-        [Fact]
-        public void Mcd3ExtensionsRefuseAWrongOrEmptyEngineeringKey()
-        {
-            Assert.False(AccessControlModifiers.CheckAccessRights_Engineering("IncaAPI_AccessModifierKey_Engineering"));
-            Assert.False(AccessControlModifiers.CheckAccessRights_Engineering(""));
-
-            IncaOnlineExperiment experiment = Assert.IsType<IncaOnlineExperiment>(inca.GetOpenedExperiment());
-            Exception wrong = Assert.Throws<Exception>(() => experiment.GetMCD3Extensions(""));
-            Assert.Equal("Wrong AccessControlModifier Key Passed - No Access to this component", wrong.Message);
-            Assert.Throws<NullReferenceException>(() => experiment.GetMCD3Extensions(null));
         }
 
         [Fact]

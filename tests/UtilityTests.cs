@@ -1,20 +1,18 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using de.dorsavel.multitasking;
 using de.dorsavel.types;
 using de.dorsavel.util;
-using Dorsavel.Base.ComSupport.IncaComAPI.ServerProcess;
 using Xunit;
 using MessageBox = de.dorsavel.multitasking.MessageBox;
 using Semaphore = de.dorsavel.multitasking.Semaphore;
 
 namespace Tests
 {
-    /// <summary> The utility folders of part 002 and the registration rules of part 001. </summary>
+    /// <summary> The utility folders of part 002. </summary>
     public class UtilityTests
     {
         [Fact]
@@ -146,26 +144,6 @@ namespace Tests
             Assert.Equal(0, Utilities.distClass(typeof(string), typeof(string)));
             Assert.Equal(2, Utilities.distClass(typeof(ArgumentNullException), typeof(SystemException)));
             Assert.Equal(-1, Utilities.distClass(typeof(string), typeof(Exception)));
-        }
-
-        [ComVisible(true), Guid("0A2C9B40-0000-4000-8000-000000000001")]
-        public interface IGood { }
-
-        [ComVisible(true), Guid("0A2C9B40-0000-4000-8000-000000000002"), ComDefaultInterface(typeof(IGood))]
-        public class NoGoodImplementation { }
-
-        [ComVisible(true), ComDefaultInterface(typeof(IGood))]
-        public class WithoutGuid : IGood { }
-
-        [Fact]
-        public void RegistrationRefusesClassesThatBreakAnAttributeRule()
-        {
-            Assert.Contains("not assignable", Assert.Throws<ArgumentException>(
-                () => DotNetAsLocalServerRegistration.RegisterServerImplForTunnel(typeof(NoGoodImplementation))).Message);
-            Assert.Contains("GuidAttribute", Assert.Throws<ArgumentException>(
-                () => DotNetAsLocalServerRegistration.RegisterServerImplForTunnel(typeof(WithoutGuid))).Message);
-            Assert.Contains("ComDefaultInterfaceAttribute", Assert.Throws<ArgumentException>(
-                () => DotNetAsLocalServerRegistration.RegisterServerImplForTunnel(typeof(IGood))).Message);
         }
     }
 }

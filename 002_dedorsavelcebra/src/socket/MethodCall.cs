@@ -154,6 +154,17 @@ namespace de.dorsavel.cebra.socket {
 
         public int[] ResultIntegerArray { get { checkResult(); return result.readIntegerAll(); } }
 
-        public object[] ResultObjectArray { get { checkResult(); return result.readObjectAll(); } }
+        /// <summary>
+        /// All items of the answer, an error item included.
+        /// </summary>
+        public object[] ResultObjectArray
+        {
+            get
+            {
+                if (result == null)
+                    throw new ErrorResultException("No answer for " + this);
+                return result.readObjectAll();
+            }
+        }
     }
 }

@@ -43,8 +43,9 @@ namespace Tests
             Assert.False(exp.IsOdxProjectLoaded());
             Assert.Null(exp.GetDiagnosticExtensionsForLoadedODXProject());
 
-            // mistakes: a wrapper without a tool object sends nothing; one around an object the
-            // tool has released gets an error answer; both give null and false
+            // mistakes: a wrapper without a tool object sends nothing and gives null and false;
+            // one around an object the tool has released gets an error answer, which
+            // GetOpenLogicalLinks hands back as it is
             var none = new IncaOnlineExperiment(exp.Sender, null);
             Assert.Null(none.GetOpenLogicalLinks());
             Assert.False(none.PerformODXSnapshot());
@@ -52,7 +53,8 @@ namespace Tests
             var released = exp.setOrderedCollectionFromValues(new de.dorsavel.types.Identifiable[0]);
             exp.removeObject(released);
             var gone = new IncaOnlineExperiment(exp.Sender, released);
-            Assert.Null(gone.GetOpenLogicalLinks());
+            object[] error = gone.GetOpenLogicalLinks();
+            Assert.Equal(999, Assert.IsType<de.dorsavel.cebra.socket.ErrorHandle>(Assert.Single(error)).errcode);
             Assert.True(gone.IsToolErrorAvailable());
             Assert.False(gone.PerformODXSnapshot());
             Assert.True(gone.IsToolErrorAvailable());

@@ -31,7 +31,7 @@ public partial class Dispatcher
 
 	/// <summary>Selectors with their own logic; null when none applies.</summary>
 	List<Item> Special(Obj o, string sel, List<object> ps, Sig sig) =>
-		Licence(o, sel, sig) ?? Option(sel, ps) ?? Monitor(o, sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps);
+		Licence(o, sel, sig) ?? Option(sel, ps) ?? Monitor(o, sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps) ?? Cdm(o, sel, ps);
 
 	/// <summary>No licence feature is granted: every licence question (not isSystemDefined) is answered false.</summary>
 	List<Item> Licence(Obj o, string sel, Sig sig)
@@ -283,4 +283,126 @@ public partial class Dispatcher
 
 	/// <summary>1-based position of an acquisition rate in the device's seeded list (0 if unknown).</summary>
 	static long GroupNumber(Obj device, string rate) => AsList(device.Prop("AllAcquisitionRates")).Select(ToStr).ToList().IndexOf(rate) + 1;
+
+	// ---------------- calibration data manager ----------------
+
+	/// <summary>
+	/// The CDM toolbox keeps its source (a data set path or a file), destinations (and which are inactive), label list,
+	/// result settings (stored by the generic setters) and the files it writes, in memory by name: label lists,
+	/// configurations, DCM listings. A data set holds the characteristics of its project, a file the labels written to it.
+	/// </summary>
+	List<Item> Cdm(Obj o, string sel, List<object> ps)
+	{
+		if (!w.IsA(o, "DorsavelCDMToolbox")) return null;
+		string arg = ps.Count > 0 ? ToStr(ps[0]) : null, source = o.Prop("Source") as string;
+		List<string> labels = Strings(o.Prop("LabelList")), dests = Strings(o.Prop("Destinations")), inactive = Strings(o.Prop("InactiveDestinations"));
+		o.Props["LabelList"] = labels; o.Props["Destinations"] = dests; o.Props["InactiveDestinations"] = inactive;
+		switch (sel)
+		{
+			case "setSourceDatasetNamed:": CdmDataSet(arg, true); o.Props["Source"] = arg; break;
+			case "setSourceFile:": CdmFile(o, arg); o.Props["Source"] = arg; break;
+			case "removeSource": o.Props.Remove("Source"); return Enc("T", source != null);
+			case "setDestinationDatasetNamed:": CdmDataSet(arg, true); dests.Clear(); inactive.Clear(); dests.Add(arg); break;
+			case "addDestinationDatasetNamed:": CdmDataSet(arg, true); AddNew(dests, new[] { arg }); break;
+			case "addDestinationFile:": AddNew(dests, new[] { arg }); break;
+			case "removeAllDestinations": dests.Clear(); inactive.Clear(); break;
+			case "activateDestinationNamed:setActive:":
+				if (!dests.Contains(arg)) return Enc("T", false);
+				inactive.Remove(arg);
+				if (!ToBool(ps[1])) inactive.Add(arg);
+				return Enc("T", true);
+			case "exchangeSourceWithDestinationNamed:":
+				if (source == null || !dests.Contains(arg)) return Enc("T", false);
+				dests[dests.IndexOf(arg)] = source;
+				if (inactive.Remove(arg)) inactive.Add(source);
+				o.Props["Source"] = arg;
+				return Enc("T", true);
+			case "addAllLabels": AddNew(labels, CdmLabels(o, source)); break;
+			case "addLabelsNamed:": AddNew(labels, Strings(ps[0])); break;
+			case "addLabelsByMask:": AddNew(labels, CdmLabels(o, source).Where(l => Wildcard(arg).IsMatch(l))); break;
+			case "addFunctionsByMask:":   // the labels of the functions of the source's project
+				var prj = CdmProject(source);
+				if (prj != null) AddNew(labels, w.Descendants(prj).Where(f => w.IsA(f, "Asap2Function") && Wildcard(arg).IsMatch(f.Name))
+					.SelectMany(f => AsList(f.Prop("AllCharacteristicLabels")).Select(ToStr)));
+				break;
+			case "removeLabelsNamed:": labels.RemoveAll(Strings(ps[0]).Contains); break;
+			case "removeLabelsByMask:": labels.RemoveAll(Wildcard(arg).IsMatch); break;
+			case "removeAllLabels": labels.Clear(); break;
+			case "saveLabelListToFile:": o.Props["File:" + arg] = labels.ToList(); break;
+			case "addLabelListFromFile:": AddNew(labels, CdmFile(o, arg)); break;
+			case "loadLabelListFromFile:": var read = CdmFile(o, arg); labels.Clear(); labels.AddRange(read); break;
+			case "saveCDMConfigurationToFile:":
+				o.Props["File:" + arg] = new Dictionary<string, object> { ["Source"] = source, ["LabelList"] = labels.ToList(), ["Destinations"] = dests.ToList(),
+					["InactiveDestinations"] = inactive.ToList(), ["ResultFilePath"] = o.Prop("ResultFilePath"),
+					["ResultFilePrefix"] = o.Prop("ResultFilePrefix"), ["OutputFileFormat"] = o.Prop("OutputFileFormat") };
+				break;
+			case "loadCDMConfigurationFromFile:":
+				if (!(o.Prop("File:" + arg) is Dictionary<string, object> config)) throw new Fault(999, "no CDM configuration file " + arg);
+				foreach (var kv in config) o.Props[kv.Key] = kv.Value is List<string> l ? l.ToList() : kv.Value;
+				break;
+			case "compare": case "copy": case "list": CdmRun(o, sel, source, labels, CdmLabels(o, source), null); break;
+			case "listInDCMFormatFileName:": CdmRun(o, "list", source, labels, CdmLabels(o, source), arg); break;
+			case "copyFromDCMFile:": var dcm = CdmFile(o, arg); CdmRun(o, "copy", arg, dcm, dcm, null); break;
+			default: return null;
+		}
+		return Enc("R", o);
+	}
+
+	/// <summary>
+	/// A run: labels of the list that the source lacks are missing; for each active destination other than the source,
+	/// labels found in both differ (no values are kept) and those it lacks are new (copy writes them into a destination
+	/// file); each inactive destination is a warning; no source, or no active destination to compare or copy to, is an
+	/// error. Result files are [path\]prefix + name + "." + output format; a listing into a file holds the found labels.
+	/// </summary>
+	void CdmRun(Obj o, string run, string source, List<string> list, List<string> sourceLabels, string listFile)
+	{
+		var found = list.Where(sourceLabels.Contains).ToList();
+		List<string> dests = run == "list" ? new List<string>() : Strings(o.Prop("Destinations")), inactive = Strings(o.Prop("InactiveDestinations"));
+		var active = dests.Where(d => !inactive.Contains(d)).ToList();
+		int diff = 0, added = 0;
+		foreach (var d in active.Where(d => d != source))
+		{
+			var has = CdmLabels(o, d);
+			diff += found.Count(has.Contains);
+			added += found.Count(l => !has.Contains(l));
+			if (run == "copy" && CdmDataSet(d, false) == null) o.Props["File:" + d] = has.Union(found).ToList();
+		}
+		if (listFile != null) o.Props["File:" + listFile] = found;
+		string dir = ToStr(o.Prop("ResultFilePath")), prefix = ToStr(o.Prop("ResultFilePrefix")), ext = ToStr(o.Prop("OutputFileFormat")).ToLowerInvariant();
+		Func<string, string> file = n => (dir == "" ? "" : dir.TrimEnd('\\', '/') + "\\") + prefix + n + (ext == "" ? "" : "." + ext);
+		o.Props["OutputFileName"] = listFile ?? file("result");
+		o.Props["DifferencesFileName"] = file("differences");
+		o.Props["ErrorFileName"] = file("errors");
+		o.Props["MissingLabelFileName"] = file("missing");
+		o.Props["NewLabelFileName"] = file("new");
+		o.Props["WarningFileName"] = file("warnings");
+		o.Props["DifferencesCounter"] = run == "list" ? 0 : diff;
+		o.Props["NewLabelCounter"] = run == "list" ? 0 : added;
+		o.Props["MissingLabelCounter"] = list.Count - found.Count;
+		o.Props["WarningCounter"] = dests.Count - active.Count;
+		o.Props["ErrorCounter"] = source == null || (run != "list" && active.Count == 0) ? 1 : 0;
+	}
+
+	/// <summary>A data set by its path below the database or by its name; an unknown one is an error if required.</summary>
+	Obj CdmDataSet(string path, bool required) =>
+		w.Descendants(w.Main).FirstOrDefault(c => w.IsA(c, "DataSet") && (string.Equals(w.PathOf(c), path, StringComparison.OrdinalIgnoreCase) || c.Name == path))
+		?? (required ? throw new Fault(999, "no data set " + path) : null);
+
+	Obj CdmProject(string place) => CdmDataSet(place, false) is Obj ds ? Ancestors(ds).FirstOrDefault(a => w.IsA(a, "Asap2Project")) : null;
+
+	/// <summary>The labels a source or destination holds: its project's characteristics, or a file's labels.</summary>
+	List<string> CdmLabels(Obj o, string place)
+	{
+		var prj = CdmProject(place);
+		if (prj != null) return w.Descendants(prj).Where(c => w.IsA(c, "Asap2Characteristic")).Select(c => c.Name).ToList();
+		return place != null && o.Prop("File:" + place) is List<string> labels ? labels : new List<string>();
+	}
+
+	static List<string> CdmFile(Obj o, string name) => o.Prop("File:" + name) as List<string> ?? throw new Fault(999, "no label file " + name);
+
+	static List<string> Strings(object v) => v as List<string> ?? AsList(v).Select(ToStr).ToList();
+
+	static void AddNew(List<string> list, IEnumerable<string> items) { foreach (var i in items) if (!list.Contains(i)) list.Add(i); }
+
+	static Regex Wildcard(string mask) => new Regex("^" + Regex.Escape(mask).Replace("\\*", ".*").Replace("\\?", ".") + "$");
 }

@@ -137,6 +137,33 @@ namespace Tests
         }
 
         [Fact]
+        public void J06ComponentVersionsConfigurationsAndTextSegments()
+        {
+            IncaFolder top = db.AddIncaFolder("JCM_Top");
+            HardwareConfiguration hwc = top.AddHardwareConfiguration("JCM_HWC");
+            ExperimentEnvironment env = top.AddExperimentEnvironment("JCM_Env");
+
+            Assert.True(hwc.SetVersion("2.1"));
+            Assert.True(env.SetConfiguration("Bench"));
+            Assert.Equal("2.1", hwc.GetVersion());
+            Assert.Equal("Bench", env.GetConfiguration());
+            Assert.True(hwc.SetEdition());
+            Assert.True(hwc.IsEdition());
+            Assert.False(env.IsEdition());
+
+            Assert.True(hwc.AddTextSegment("Notes", new[] { "Main", "Detail" }));
+            Assert.True(hwc.AddTextSegment("Todo", new string[0]));
+            Assert.True(hwc.SetNoteForTextSegment("check the probe", "Notes"));
+            Assert.Equal("check the probe", hwc.GetNoteForTextSegment("Notes"));
+            Assert.Equal(new[] { "Notes", "Todo" }, hwc.GetTextSegments());
+            Assert.True(hwc.RemoveTextSegment("Todo"));
+            Assert.Equal(new[] { "Notes" }, hwc.GetTextSegments());
+            Assert.False(hwc.RemoveTextSegment("NoSuchSegment"));
+            Assert.NotNull(hwc.Edit());
+            Assert.False(hwc.IsToolErrorAvailable());
+        }
+
+        [Fact]
         public void J07ImportDescriptionFilesAndManageAnAutosarFolder()
         {
             IncaFolder folder = db.AddIncaFolder("J07_Imports");

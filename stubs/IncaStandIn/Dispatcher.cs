@@ -319,12 +319,12 @@ public partial class Dispatcher
 	}
 
 	/// <summary>
-	/// For "getAllDataSetLabels"-like selectors: names (or paths) of the children of that kind; a word
+	/// For "getAllDataSetLabels"- or "getTextSegments"-like selectors: names (or paths) of the children of that kind; a word
 	/// before the kind is a flag the children must have ("getAllReadOnlyDataSetLabels").
 	/// </summary>
 	List<object> ChildNames(Obj o, string prop)
 	{
-		var m = Regex.Match(prop, "^(?:All|Available)?(?:API)?(\\w+?)s?(Label|Name|Path)s?$");
+		var m = Regex.Match(prop, "^(?:All|Available)?(?:API)?(\\w+?)s?(Label|Name|Path)?s?$");
 		string kind = m.Groups[1].Value, flag = "";
 		for (int i = 1; i < kind.Length && !w.IsKnown(kind); i++)
 			if (char.IsUpper(kind[i]) && w.IsKnown(kind.Substring(i))) { flag = kind.Substring(0, i); kind = kind.Substring(i); }

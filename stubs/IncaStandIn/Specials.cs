@@ -30,7 +30,7 @@ public partial class Dispatcher
 
 	/// <summary>Selectors with their own logic; null when none applies.</summary>
 	List<Item> Special(Obj o, string sel, List<object> ps, Sig sig) =>
-		Licence(o, sel, sig) ?? Option(sel, ps) ?? DataValue(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps);
+		Licence(o, sel, sig) ?? Option(sel, ps) ?? AxesValue(o, sel, ps) ?? DataValue(o, sel, ps) ?? Calibration(o, sel, ps) ?? MemoryAccess(o, sel, ps) ?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps);
 
 	/// <summary>No licence feature is granted: every licence question is answered false.</summary>
 	List<Item> Licence(Obj o, string sel, Sig sig)
@@ -82,17 +82,13 @@ public partial class Dispatcher
 			case "setImplValue:": o.Props["PhysValue"] = Map(Plain(ps[0]), v => ToDouble(v) * f + off); return Enc("T", true);
 			case "getPhysValuesFromIndex:toIndex:": return EncValue(Range(Flat(phys), ps), TypeCode(o.Prop("PhysType")));
 			case "getImplValuesFromIndex:toIndex:": return EncValue(Range(Flat(impl), ps), TypeCode(o.Prop("ImplType")));
-			case "getSize": return Enc("I", o.Prop("Size") ?? Flat(phys).Count);
-			case "getMaxSize": return Enc("I", o.Prop("MaxSize") ?? Flat(phys).Count);
-			case "getXSize": case "getMaxXSize": return Enc("I", o.Prop(sel.Substring(3)) ?? Rows(phys).Select(r => AsList(r).Count).DefaultIfEmpty(0).Max());
-			case "getYSize": case "getMaxYSize": return Enc("I", o.Prop(sel.Substring(3)) ?? Rows(phys).Count);
 		}
 		return null;
 	}
 
 	/// <summary>A scalar in the given type, or a (nested) collection of such values.</summary>
 	List<Item> EncValue(object v, string code) =>
-		v is List<object> list ? Enc("C:" + (list.Any(e => e is List<object>) ? "R>" : "") + code, v) : Enc(code, v ?? 0.0);
+		v is List<object> ? Enc("C:" + string.Concat(Enumerable.Repeat("R>", Depth(v) - 1)) + code, v) : Enc(code, v ?? 0.0);
 
 	/// <summary>Type names such as "bool", "sint16", "float32", "double", "string" → T I F D Z (else native).</summary>
 	static string TypeCode(object typeName)
@@ -116,7 +112,6 @@ public partial class Dispatcher
 		v is Obj o && o.IsCollection ? o.Items.Select(Plain).ToList() : v is List<object> list ? list.Select(Plain).ToList() : v;
 
 	static List<object> Flat(object v) => AsList(v).SelectMany(e => e is List<object> ? Flat(e) : new List<object> { e }).ToList();
-	static List<object> Rows(object v) => AsList(v).Any(e => e is List<object>) ? AsList(v) : new List<object> { AsList(v) };
 
 	/// <summary>Elements startIndex..endIndex (0-based, inclusive).</summary>
 	static List<object> Range(List<object> all, List<object> ps)

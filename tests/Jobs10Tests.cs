@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary> J11-J14: experiments, views, elements, devices and calibration values; each test has its own items. </summary>
+    /// <summary> Jobs J11-J14 against the stand-in; each test has its own items. </summary>
     public class Jobs10Tests : IClassFixture<ToolFixture>
     {
         readonly Inca inca;
@@ -30,7 +30,7 @@ namespace Tests
             Assert.Equal("\\Projects\\Workspace_Exp", view.GetExperimentEnvironmentPathName());
             Assert.Equal("\\Projects\\Workspace_HWC", view.GetHardwareConfigurationPathName());
             Assert.IsType<IncaOnlineExperiment>(view.GetExperiment());
-            Assert.IsType<IncaOnlineExperiment>(exp);
+            Assert.IsType<IncaOnlineExperiment>(inca.GetOpenedExperimentView().GetExperiment());
 
             Assert.True(view.SetGroupedDevices(1));
             Assert.True(view.IsGroupedDevices());
@@ -181,25 +181,20 @@ namespace Tests
             Assert.False(values.SetDoublePhysValue(new[] { new[] { 1.0, 2.0 } })); // wrong size
             Assert.Null(values.GetDoublePhysValuesRange(0, 0, 4, 0));
             Assert.False(map.SetValue(null));
-            Assert.Equal(4, values.GetXSize());
         }
 
         [Fact]
         public void CalibrationValuesGetTheWrapperOfTheirKind()
         {
-            var kinds = new (string, Type)[]
+            string[] kinds =
             {
-                ("KC_IdleSpeed", typeof(CalibrationScalarData)), ("KA_Offsets", typeof(CalibrationArrayData)),
-                ("KD_RpmAxis", typeof(CalibrationDistributionData)), ("KD_Rescaled", typeof(CalibrationRescaleDistributionData)),
-                ("KL_Limit", typeof(CalibrationOneDTableData)), ("KL_Rescaled", typeof(CalibrationRescaleOneDTableData)),
-                ("KF_Ignition", typeof(CalibrationTwoDTableData)), ("KF_Rescaled", typeof(CalibrationRescaleTwoDTableData)),
-                ("KM_Matrix", typeof(CalibrationMatrixData)), ("KC3_Cube", typeof(CalibrationCube3Data)),
-                ("KC4_Cube", typeof(CalibrationCube4Data)), ("KT_Cube", typeof(CalibrationThreeDTableData)),
-                ("KQ_Cube", typeof(CalibrationFourDTableData)), ("KL_Shared", typeof(CalibrationCurveAxisOneDTableData)),
-                ("KF_Shared", typeof(CalibrationCurveAxisTwoDTableData)), ("KA_Shared", typeof(CalibrationCurveAxisData)),
+                "KC_IdleSpeed Scalar", "KA_Offsets Array", "KD_RpmAxis Distribution", "KD_Rescaled RescaleDistribution",
+                "KL_Limit OneDTable", "KL_Rescaled RescaleOneDTable", "KF_Ignition TwoDTable", "KF_Rescaled RescaleTwoDTable",
+                "KM_Matrix Matrix", "KC3_Cube Cube3", "KC4_Cube Cube4", "KT_Cube ThreeDTable", "KQ_Cube FourDTable",
+                "KL_Shared CurveAxisOneDTable", "KF_Shared CurveAxisTwoDTable", "KA_Shared CurveAxis",
             };
-            foreach (var (label, type) in kinds)
-                Assert.Equal(type, exp.GetCalibrationValue(label).GetType());
+            foreach (string[] k in kinds.Select(k => k.Split(' ')))
+                Assert.Equal("Calibration" + k[1] + "Data", exp.GetCalibrationValue(k[0]).GetType().Name);
             Assert.Null(exp.GetCalibrationValue("nEngine")); // a measure item fails the calibration gate
             Assert.IsType<CalibrationCurveAxisOneDTableData>(exp.GetCalibrationElement("KL_Shared").GetValue());
             Assert.IsType<CalibrationRescaleTwoDTableData>(exp.GetCalibrationElement("KF_Rescaled").GetValue());

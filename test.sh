@@ -2,6 +2,7 @@
 # Builds the library, the stand-in tool and the tests, then runs the tests under Mono inside Xvfb.
 set -euo pipefail
 cd "$(dirname "$0")"
+dotnet build -nologo -v q examples/Example/Example.csproj
 dotnet build -nologo -v q tests/Tests.csproj
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe)
 cd tests/bin/Debug/net48

@@ -107,7 +107,8 @@ public static class Program
 			}
 		}
 		catch (Exception e) { Log("#" + n + " " + e.Message); }
-		lock (clients) clients.Remove(client);
+		// after exit no lock is taken: a thread waiting for one holds up the runtime's exit under mono
+		if (!exitRequested.WaitOne(0)) lock (clients) clients.Remove(client);
 		Log("#" + n + " closed");
 	}
 

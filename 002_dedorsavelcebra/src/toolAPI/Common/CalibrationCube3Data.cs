@@ -31,9 +31,9 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
-				return readCube<bool>(cmd.ResultRemoteObject, getBooleanFromCollection);
+				return readCube<bool>(this, cmd.ResultRemoteObject, getBooleanFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -48,7 +48,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readCube<bool>(cmd.ResultRemoteObject, getBooleanFromCollection);
+				return readCube<bool>(this, cmd.ResultRemoteObject, getBooleanFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -62,9 +62,9 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
-				return readCube<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
+				return readCube<double>(this, cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -79,7 +79,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readCube<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
+				return readCube<double>(this, cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -93,9 +93,9 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValuesFromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
-				return readCube<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
+				return readCube<double>(this, cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -109,9 +109,9 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
-				return readCube<float>(cmd.ResultRemoteObject, getFloatFromCollection);
+				return readCube<float>(this, cmd.ResultRemoteObject, getFloatFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -126,7 +126,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readCube<float>(cmd.ResultRemoteObject, getFloatFromCollection);
+				return readCube<float>(this, cmd.ResultRemoteObject, getFloatFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -140,9 +140,9 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValuesFromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
-				return readCube<float>(cmd.ResultRemoteObject, getFloatFromCollection);
+				return readCube<float>(this, cmd.ResultRemoteObject, getFloatFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -162,7 +162,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValue");
 				call(cmd);
-				return readCube<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
+				return readCube<double>(this, cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -176,9 +176,9 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
-				return readCube<int>(cmd.ResultRemoteObject, getIntegerFromCollection);
+				return readCube<int>(this, cmd.ResultRemoteObject, getIntegerFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -193,7 +193,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readCube<int>(cmd.ResultRemoteObject, getIntegerFromCollection);
+				return readCube<int>(this, cmd.ResultRemoteObject, getIntegerFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -207,9 +207,9 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
-				return readCube<long>(cmd.ResultRemoteObject, getLongFromCollection);
+				return readCube<long>(this, cmd.ResultRemoteObject, getLongFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -224,7 +224,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readCube<long>(cmd.ResultRemoteObject, getLongFromCollection);
+				return readCube<long>(this, cmd.ResultRemoteObject, getLongFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -303,7 +303,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
 				cmd.appendParameter(CalibrationArrayData.toIntegers(flatten(value)));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -336,7 +336,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
 				cmd.appendParameter(flatten(value));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -369,7 +369,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setPhysValues:fromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
 				cmd.appendParameter(flatten(value));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -386,7 +386,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
 				cmd.appendParameter(CalibrationArrayData.toDoubles(flatten(value)));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -419,7 +419,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setPhysValues:fromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
 				cmd.appendParameter(CalibrationArrayData.toDoubles(flatten(value)));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -452,7 +452,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
 				cmd.appendParameter(flatten(value));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -485,7 +485,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:toXIndex:yIndex:zIndex:");
 				cmd.appendParameter(flatten(value));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, endXIndex, endYIndex, endZIndex);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -563,64 +563,26 @@ namespace de.dorsavel.cebra.toolAPI.Common
 
 		#region Helpers
 		/// <summary>
-		/// The start indices go first, then the end indices, in axis order.
+		/// Reads the answer as a collection of planes, each read as a matrix.
 		/// </summary>
-		private static void appendIndices(InstanceMethodCall cmd, params int[] indices)
+		internal static T[][][] readCube<T>(SmalltalkToolAPI owner, Identifiable result, Func<OrderedCollection, T[]> readRow)
 		{
-			foreach (int index in indices)
-			{
-				cmd.appendParameter(index);
-			}
-		}
-
-		/// <summary>
-		/// Reads the answer as a collection of rows and each row with readRow. A row of another
-		/// type throws WrongResultTypeException.
-		/// </summary>
-		private T[][] readMatrix<T>(Identifiable result, Func<OrderedCollection, T[]> readRow)
-		{
-			Identifiable[] rows = getRemoteObjectsFromCollection(new OrderedCollection(this, result));
-			T[][] values = new T[rows.Length][];
-			for (int i = 0; i < rows.Length; i++)
-			{
-				values[i] = readRow(new OrderedCollection(this, rows[i]));
-				if (values[i] == null)
-				{
-					throw new WrongResultTypeException("row " + i + " is not " + typeof(T).Name);
-				}
-			}
-			return values;
-		}
-
-		private T[][][] readCube<T>(Identifiable result, Func<OrderedCollection, T[]> readRow)
-		{
-			Identifiable[] planes = getRemoteObjectsFromCollection(new OrderedCollection(this, result));
+			Identifiable[] planes = owner.getRemoteObjectsFromCollection(new OrderedCollection(owner, result));
 			T[][][] values = new T[planes.Length][][];
 			for (int i = 0; i < planes.Length; i++)
 			{
-				values[i] = readMatrix(planes[i], readRow);
+				values[i] = CalibrationMatrixData.readMatrix(owner, planes[i], readRow);
 			}
 			return values;
 		}
 
-		private static T[] flatten<T>(T[][] values)
-		{
-			if (values == null) return null;
-			List<T> flat = new List<T>();
-			foreach (T[] row in values)
-			{
-				flat.AddRange(row);
-			}
-			return flat.ToArray();
-		}
-
-		private static T[] flatten<T>(T[][][] values)
+		internal static T[] flatten<T>(T[][][] values)
 		{
 			if (values == null) return null;
 			List<T> flat = new List<T>();
 			foreach (T[][] plane in values)
 			{
-				flat.AddRange(flatten(plane));
+				flat.AddRange(CalibrationMatrixData.flatten(plane));
 			}
 			return flat.ToArray();
 		}

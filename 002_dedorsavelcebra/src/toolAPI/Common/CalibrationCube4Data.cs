@@ -32,7 +32,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return readCube4<bool>(cmd.ResultRemoteObject, getBooleanFromCollection);
 			}
@@ -63,7 +63,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return readCube4<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
@@ -94,7 +94,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValuesFromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return readCube4<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
@@ -110,7 +110,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return readCube4<float>(cmd.ResultRemoteObject, getFloatFromCollection);
 			}
@@ -141,7 +141,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValuesFromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return readCube4<float>(cmd.ResultRemoteObject, getFloatFromCollection);
 			}
@@ -177,7 +177,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return readCube4<int>(cmd.ResultRemoteObject, getIntegerFromCollection);
 			}
@@ -208,7 +208,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			try
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return readCube4<long>(cmd.ResultRemoteObject, getLongFromCollection);
 			}
@@ -319,7 +319,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
 				cmd.appendParameter(CalibrationArrayData.toIntegers(flatten(value)));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -352,7 +352,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
 				cmd.appendParameter(flatten(value));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -385,7 +385,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setPhysValues:fromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
 				cmd.appendParameter(flatten(value));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -402,7 +402,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
 				cmd.appendParameter(CalibrationArrayData.toDoubles(flatten(value)));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -435,7 +435,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setPhysValues:fromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
 				cmd.appendParameter(CalibrationArrayData.toDoubles(flatten(value)));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -468,7 +468,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
 				cmd.appendParameter(flatten(value));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -501,7 +501,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("setImplValues:fromXIndex:yIndex:zIndex:z2Index:toXIndex:yIndex:zIndex:z2Index:");
 				cmd.appendParameter(flatten(value));
-				appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
+				CalibrationMatrixData.appendIndices(cmd, startXIndex, startYIndex, startZIndex, startZ2Index, endXIndex, endYIndex, endZIndex, endZ2Index);
 				call(cmd);
 				return cmd.ResultBoolean;
 			}
@@ -594,78 +594,15 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		#endregion
 
 		#region Helpers
-		/// <summary>
-		/// The start indices go first, then the end indices, in axis order.
-		/// </summary>
-		private static void appendIndices(InstanceMethodCall cmd, params int[] indices)
-		{
-			foreach (int index in indices)
-			{
-				cmd.appendParameter(index);
-			}
-		}
-
-		/// <summary>
-		/// Reads the answer as a collection of rows and each row with readRow. A row of another
-		/// type throws WrongResultTypeException.
-		/// </summary>
-		private T[][] readMatrix<T>(Identifiable result, Func<OrderedCollection, T[]> readRow)
-		{
-			Identifiable[] rows = getRemoteObjectsFromCollection(new OrderedCollection(this, result));
-			T[][] values = new T[rows.Length][];
-			for (int i = 0; i < rows.Length; i++)
-			{
-				values[i] = readRow(new OrderedCollection(this, rows[i]));
-				if (values[i] == null)
-				{
-					throw new WrongResultTypeException("row " + i + " is not " + typeof(T).Name);
-				}
-			}
-			return values;
-		}
-
-		private T[][][] readCube<T>(Identifiable result, Func<OrderedCollection, T[]> readRow)
-		{
-			Identifiable[] planes = getRemoteObjectsFromCollection(new OrderedCollection(this, result));
-			T[][][] values = new T[planes.Length][][];
-			for (int i = 0; i < planes.Length; i++)
-			{
-				values[i] = readMatrix(planes[i], readRow);
-			}
-			return values;
-		}
-
 		private T[][][][] readCube4<T>(Identifiable result, Func<OrderedCollection, T[]> readRow)
 		{
 			Identifiable[] cubes = getRemoteObjectsFromCollection(new OrderedCollection(this, result));
 			T[][][][] values = new T[cubes.Length][][][];
 			for (int i = 0; i < cubes.Length; i++)
 			{
-				values[i] = readCube(cubes[i], readRow);
+				values[i] = CalibrationCube3Data.readCube(this, cubes[i], readRow);
 			}
 			return values;
-		}
-
-		private static T[] flatten<T>(T[][] values)
-		{
-			if (values == null) return null;
-			List<T> flat = new List<T>();
-			foreach (T[] row in values)
-			{
-				flat.AddRange(row);
-			}
-			return flat.ToArray();
-		}
-
-		private static T[] flatten<T>(T[][][] values)
-		{
-			if (values == null) return null;
-			List<T> flat = new List<T>();
-			foreach (T[][] plane in values)
-			{
-				flat.AddRange(flatten(plane));
-			}
-			return flat.ToArray();
 		}
 
 		private static T[] flatten<T>(T[][][][] values)
@@ -674,7 +611,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			List<T> flat = new List<T>();
 			foreach (T[][][] cube in values)
 			{
-				flat.AddRange(flatten(cube));
+				flat.AddRange(CalibrationCube3Data.flatten(cube));
 			}
 			return flat.ToArray();
 		}

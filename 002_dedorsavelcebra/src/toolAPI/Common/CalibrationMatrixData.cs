@@ -33,7 +33,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:toXIndex:yIndex:");
 				appendIndices(cmd, startXIndex, startYIndex, endXIndex, endYIndex);
 				call(cmd);
-				return readMatrix<bool>(cmd.ResultRemoteObject, getBooleanFromCollection);
+				return readMatrix<bool>(this, cmd.ResultRemoteObject, getBooleanFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -48,7 +48,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readMatrix<bool>(cmd.ResultRemoteObject, getBooleanFromCollection);
+				return readMatrix<bool>(this, cmd.ResultRemoteObject, getBooleanFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -64,7 +64,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:toXIndex:yIndex:");
 				appendIndices(cmd, startXIndex, startYIndex, endXIndex, endYIndex);
 				call(cmd);
-				return readMatrix<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
+				return readMatrix<double>(this, cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -79,7 +79,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readMatrix<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
+				return readMatrix<double>(this, cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -95,7 +95,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValuesFromXIndex:yIndex:toXIndex:yIndex:");
 				appendIndices(cmd, startXIndex, startYIndex, endXIndex, endYIndex);
 				call(cmd);
-				return readMatrix<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
+				return readMatrix<double>(this, cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -111,7 +111,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:toXIndex:yIndex:");
 				appendIndices(cmd, startXIndex, startYIndex, endXIndex, endYIndex);
 				call(cmd);
-				return readMatrix<float>(cmd.ResultRemoteObject, getFloatFromCollection);
+				return readMatrix<float>(this, cmd.ResultRemoteObject, getFloatFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -126,7 +126,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readMatrix<float>(cmd.ResultRemoteObject, getFloatFromCollection);
+				return readMatrix<float>(this, cmd.ResultRemoteObject, getFloatFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -142,7 +142,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValuesFromXIndex:yIndex:toXIndex:yIndex:");
 				appendIndices(cmd, startXIndex, startYIndex, endXIndex, endYIndex);
 				call(cmd);
-				return readMatrix<float>(cmd.ResultRemoteObject, getFloatFromCollection);
+				return readMatrix<float>(this, cmd.ResultRemoteObject, getFloatFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -162,7 +162,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValue");
 				call(cmd);
-				return readMatrix<double>(cmd.ResultRemoteObject, getDoubleFromCollection);
+				return readMatrix<double>(this, cmd.ResultRemoteObject, getDoubleFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -178,7 +178,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:toXIndex:yIndex:");
 				appendIndices(cmd, startXIndex, startYIndex, endXIndex, endYIndex);
 				call(cmd);
-				return readMatrix<int>(cmd.ResultRemoteObject, getIntegerFromCollection);
+				return readMatrix<int>(this, cmd.ResultRemoteObject, getIntegerFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -193,7 +193,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readMatrix<int>(cmd.ResultRemoteObject, getIntegerFromCollection);
+				return readMatrix<int>(this, cmd.ResultRemoteObject, getIntegerFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -209,7 +209,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 				InstanceMethodCall cmd = createInstanceMethodCall("getImplValuesFromXIndex:yIndex:toXIndex:yIndex:");
 				appendIndices(cmd, startXIndex, startYIndex, endXIndex, endYIndex);
 				call(cmd);
-				return readMatrix<long>(cmd.ResultRemoteObject, getLongFromCollection);
+				return readMatrix<long>(this, cmd.ResultRemoteObject, getLongFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -224,7 +224,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				InstanceMethodCall cmd = createInstanceMethodCall("getPhysValue");
 				call(cmd);
-				return readMatrix<long>(cmd.ResultRemoteObject, getLongFromCollection);
+				return readMatrix<long>(this, cmd.ResultRemoteObject, getLongFromCollection);
 			}
 			catch (Exception e)
 			{
@@ -582,7 +582,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		/// <summary>
 		/// The start indices go first, then the end indices, in axis order.
 		/// </summary>
-		private static void appendIndices(InstanceMethodCall cmd, params int[] indices)
+		internal static void appendIndices(InstanceMethodCall cmd, params int[] indices)
 		{
 			foreach (int index in indices)
 			{
@@ -592,15 +592,15 @@ namespace de.dorsavel.cebra.toolAPI.Common
 
 		/// <summary>
 		/// Reads the answer as a collection of rows and each row with readRow. A row of another
-		/// type throws WrongResultTypeException.
+		/// type throws WrongResultTypeException. The cubes read their planes with it too.
 		/// </summary>
-		private T[][] readMatrix<T>(Identifiable result, Func<OrderedCollection, T[]> readRow)
+		internal static T[][] readMatrix<T>(SmalltalkToolAPI owner, Identifiable result, Func<OrderedCollection, T[]> readRow)
 		{
-			Identifiable[] rows = getRemoteObjectsFromCollection(new OrderedCollection(this, result));
+			Identifiable[] rows = owner.getRemoteObjectsFromCollection(new OrderedCollection(owner, result));
 			T[][] values = new T[rows.Length][];
 			for (int i = 0; i < rows.Length; i++)
 			{
-				values[i] = readRow(new OrderedCollection(this, rows[i]));
+				values[i] = readRow(new OrderedCollection(owner, rows[i]));
 				if (values[i] == null)
 				{
 					throw new WrongResultTypeException("row " + i + " is not " + typeof(T).Name);
@@ -609,7 +609,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			return values;
 		}
 
-		private static T[] flatten<T>(T[][] values)
+		internal static T[] flatten<T>(T[][] values)
 		{
 			if (values == null) return null;
 			List<T> flat = new List<T>();

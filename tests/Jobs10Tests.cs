@@ -199,11 +199,9 @@ namespace Tests
             Assert.IsType<CalibrationCurveAxisOneDTableData>(exp.GetCalibrationElement("KL_Shared").GetValue());
             Assert.IsType<CalibrationRescaleTwoDTableData>(exp.GetCalibrationElement("KF_Rescaled").GetValue());
             Assert.IsType<CalibrationRescaleDistributionData>(exp.GetCalibrationElement("KD_Rescaled").GetValue());
-            // no element kind is tested for cubes: the listing drops the tool's cube elements
-            string[] names = exp.GetAllCalibrationElements().Select(e => e.GetName()).ToArray();
-            Assert.Contains("KQ_Cube", names);
-            Assert.DoesNotContain("KC3_Cube", names);
-            Assert.DoesNotContain("KC4_Cube", names);
+            CalibrationElement[] all = exp.GetAllCalibrationElements();
+            Assert.IsType<Cube3CalibrationElement>(all.Single(e => e.GetName() == "KC3_Cube"));
+            Assert.IsType<Cube4CalibrationElement>(all.Single(e => e.GetName() == "KC4_Cube"));
         }
 
         [Fact]
@@ -226,7 +224,7 @@ namespace Tests
             Assert.False(locked.SetBooleanPhysValue(new[] { false, false, false }));
             Assert.Equal(new[] { true, false, true }, locked.GetBooleanPhysValue());
 
-            var cube3 = Value<CalibrationCube3Data>("KC3_Cube");
+            var cube3 = Assert.IsType<CalibrationCube3Data>(exp.GetCalibrationElement("KC3_Cube").GetValue());
             double[][][] c3 = { new[] { new[] { 1.5, 2.5 } }, new[] { new[] { 3.5, 4.5 } } };
             Assert.True(cube3.SetDoublePhysValue(c3));
             Assert.Equal(c3, cube3.GetDoublePhysValue());
@@ -236,7 +234,7 @@ namespace Tests
             Assert.True(cube3.SetYSize(2));
             Assert.Equal(new[] { new[] { 1.5, 2.5 }, new[] { 0.0, 0.0 } }, cube3.GetDoublePhysValue()[0]);
 
-            var cube4 = Value<CalibrationCube4Data>("KC4_Cube");
+            var cube4 = Assert.IsType<CalibrationCube4Data>(exp.GetCalibrationElement("KC4_Cube").GetValue());
             Assert.True(cube4.SetXSize(2));
             Assert.True(cube4.SetZ2Size(2));
             double[][][][] c4 = { new[] { new[] { new[] { 1.0, 2.0 } } }, new[] { new[] { new[] { 3.0, 4.0 } } } };

@@ -44,19 +44,6 @@ namespace Tests
             return items.Select(i => i.GetName()).ToArray();
         }
 
-        /// <summary>
-        /// No class of the tree makes a Formula from a tool object; the tool's folder hands one out
-        /// through the library's own call machinery, and the public constructor wraps it.
-        /// </summary>
-        static Formula FormulaOf(Folder folder, string selector, params string[] args)
-        {
-            InstanceMethodCall mc = folder.createInstanceMethodCall(selector);
-            foreach (string a in args)
-                mc.appendParameter(a);
-            folder.call(mc);
-            return new Formula(folder, mc.ResultRemoteObject);
-        }
-
         [Fact]
         public void J05OpenSaveExportRemoveAndImportADataBase()
         {
@@ -206,14 +193,15 @@ namespace Tests
         public void J23FormulaTypesNamesAndCoefficients()
         {
             IncaFolder formulas = db.GetIncaFolder("Formulas");
-            Formula seeded = FormulaOf(formulas, "getItem:", "F_Linear");
+            Formula seeded = Assert.IsType<Formula>(formulas.GetDataBaseItem("F_Linear"));
+            Assert.Equal(new[] { "F_Linear" }, Names(formulas.BrowseDataBaseItem("F_*")));
             Assert.Equal(new[] { "Linear", "Moebius", "5Parameters", "Identity" }, seeded.AvailableFormulaTypes());
             Assert.Equal("Linear", seeded.GetFormulaType());
             Assert.Equal(new[] { 1.0, 0.0 }, seeded.GetFormulaParameters());
             Assert.Equal("%8.3", seeded.GetFormat());
 
-            Formula linear = FormulaOf(formulas, "addComponent:ofType:", "J23_A", "Formula");
-            Formula other = FormulaOf(formulas, "addComponent:ofType:", "J23_B", "Formula");
+            Formula linear = Assert.IsType<Formula>(seeded.CopyToFolder("J23_A", formulas));
+            Formula other = Assert.IsType<Formula>(seeded.CopyToFolder("J23_B", formulas));
             Assert.True(linear.SetName("J23_Linear"));
             Assert.True(linear.SetUnit("rpm"));
             Assert.True(linear.SetComment("idle speed"));
@@ -250,10 +238,10 @@ namespace Tests
             Asap2Project project = folder.ReadASAP2File(Write("jid.a2l", "A2L"));
             folder.ReadODXProject(new[] { Write("jid_odx.odx", "ODX") });
             folder.ReadAutosarFile(Write("jid_ar.arxml", "ARXML"));
-            FormulaOf(folder, "addComponent:ofType:", "JID_Formula", "Formula");   // no wrapper: left out
+            Assert.IsType<Formula>(db.GetIncaFolder("Formulas").GetDataBaseItem("F_Linear").CopyToFolder("JID_Formula", folder));
             Type[] kinds = folder.GetAllDataBaseItems().Select(i => i.GetType()).ToArray();
             Assert.Equal(new[] { typeof(IncaFolder), typeof(HardwareConfiguration), typeof(ExperimentEnvironment), typeof(Asap2Project),
-                typeof(ODXProject), typeof(AutosarFolder) }, kinds);
+                typeof(ODXProject), typeof(AutosarFolder), typeof(Formula) }, kinds);
             Assert.Equal(5, folder.GetAllComponents().Length);   // the sub-folder is no component
             Assert.IsType<AutosarFileDescription>(db.GetItem("jid_ar.arxml"));
             Assert.IsType<IncaFolder>(folder.GetSubFolder("JID_Sub"));

@@ -898,6 +898,14 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				return new FourDTableCalibrationElement(this , obj);
 			}
+			else if(isXXX(obj, "Cube3"))
+			{
+				return new Cube3CalibrationElement(this , obj);
+			}
+			else if(isXXX(obj, "Cube4"))
+			{
+				return new Cube4CalibrationElement(this , obj);
+			}
 			}catch(Exception e){logEntry(GetType().FullName + ".identifyCalibrationElement(): failed -> APIError: " + e);}
 
 			return null;

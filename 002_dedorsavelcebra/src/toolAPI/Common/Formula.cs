@@ -13,7 +13,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 	[Guid("D6ACE522-3FA8-4E45-AF23-B8AF36B8BE00")]
 	[System.Runtime.InteropServices.ComVisible(true)]
 	[ProgId("Inca.Formula")]
-	public class Formula : PersistentItem, Formula_Dispatch
+	public class Formula : DataBaseItem, Formula_Dispatch
 	{
 		#region Constructor
 		

@@ -303,6 +303,11 @@ namespace de.dorsavel.cebra.toolAPI.Inca
                         return new AutosarFileDescription(this, obj);
                     }
 
+                    if (isXXX(obj, "Formula"))
+                    {
+                        return new Formula(this, obj);
+                    }
+
                     return base.identifyComponent(obj);
 
                 }

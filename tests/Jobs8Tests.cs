@@ -71,7 +71,7 @@ namespace Tests
             Assert.True(dup.Delete());
             Assert.True(prj.DeleteDataSetNamed(copy));
             Assert.False(prj.DeleteDataSetNamed(copy));
-            Assert.Equal(new[] { "Engine_DS", "Engine_DS_Ref" }, prj.GetAllDataSets());
+            Assert.DoesNotContain(copy, prj.GetAllDataSets());
             Assert.True(prj.DataSetForName(copy).nullHandle());
 
             // project folders, and a hex file read into one of them

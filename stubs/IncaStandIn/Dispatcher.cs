@@ -176,8 +176,10 @@ public partial class Dispatcher
 
 		if (n == 0)
 		{
-			if (Prefix(first, "is", out x))   // a stored flag, else a type test (a related object is no flag)
-				return Enc("T", o.Prop(x) is object v && !(v is Obj) ? ToBool(v) : w.IsA(o, x));
+			// a stored flag, else a type test or an ancestor's <X>... naming it (isMasterData: the project's MasterDataSet)
+			if (Prefix(first, "is", out x))
+				return Enc("T", o.Prop(x) is object v && !(v is Obj) ? ToBool(v)
+					: w.IsA(o, x) || Ancestors(o).Any(a => a.Props.Any(p => p.Value == o && p.Key.StartsWith(x, StringComparison.OrdinalIgnoreCase))));
 			if (first == "removeFromProject" || first == "deleteInDataBase" || first == "delete") { w.Detach(o); return Ack(res, o, true); }
 			if (first == "duplicate") return CopyOf(o, o, o.Name + "_copy", o.Parent, res);
 			if (Prefix(first, "set", out x)) { o.Props[x] = true; return Ack(res, o, true); }
@@ -228,6 +230,10 @@ public partial class Dispatcher
 				SetProp(o, Cap(i == 0 ? x : setWord ? k : kws[i]), ps[i]);
 				if (i > 0 && !setWord && Related(o, x, kws[i]) is string rel) SetProp(o, rel, ps[i]);
 			}
+			// a workbase set on a device is one of its project's workbases from then on
+			if (kws.Any(k => k.EndsWith("Workbase")) && o.Prop("Project") is Obj prj && o.Prop("Workbase") is string wb
+				&& !AsList(prj.Prop("AllWorkbases")).Contains(wb))
+				prj.Props["AllWorkbases"] = AsList(prj.Prop("AllWorkbases")).Append(wb).ToList();
 			return Ack(res, o, true);
 		}
 		if ((Prefix(first, "activate", out x) || Prefix(first, "changeTo", out x)) && n == 1 && ps[0] is string wanted)
@@ -237,11 +243,23 @@ public partial class Dispatcher
 			object target = w.IsKnown(x) ? FindByName(o, wanted, x, false, null, ps) ?? FindByName(w.Main, wanted, x, false, null, ps) : null;
 			if (target == null && AsList(o.Prop(x + "Names")).Any(e => ToStr(e) == wanted)) target = wanted;
 			if (target != null) o.Props["Active" + x] = target;
+			if (target is Obj t)   // changeToDataSet: the devices that have a working data set take it
+				w.Descendants(o).Where(d => d.Props.ContainsKey("Working" + x)).ToList().ForEach(d => d.Props["Working" + x] = t);
 			return Ack(res, o, target != null);
 		}
 		if (Regex.Match(first, "^is(\\w+)Active$") is Match active && active.Success && ps[0] is string label
 			&& o.Prop("AllActive" + active.Groups[1].Value + "s") is List<object> actives)
 			return Enc("T", actives.Any(e => ToStr(e) == label));   // isMeasureLabelActive: in getAllActiveMeasureLabels
+		if (Regex.Match(first, "^canBeUsedWith(\\w+)$") is Match usable && usable.Success && n == 1)
+			return Enc("T", o.Prop(usable.Groups[1].Value) == ps[0]);   // canBeUsedWithProject: the project set on it
+		if (Prefix(first, "open", out x) && n == 1 && res == "R" && ps[0] is string location)
+		{
+			// openDatabase: the one at that location (a new one if none) is the receiver's CurrentOpenedDatabase, at DatabasePath
+			var opened = FindByName(w.Main, location, sig.Hint, false, null, ps) ?? w.NewObj(sig.Hint, location, o);
+			o.Props["CurrentOpened" + x] = opened;
+			o.Props[x + "Path"] = location;
+			return Enc("R", opened);
+		}
 		bool getter = !first.StartsWith("get") && sigs.Find(w.KindsOf(o), first, 0) is Sig g && w.IsA(o, g.Kind);
 		if (n == 1 && (o.Props.ContainsKey(Cap(first)) || getter) && !(o.Prop(Cap(first)) is Obj))
 		{
@@ -346,7 +364,8 @@ public partial class Dispatcher
 	/// <summary>
 	/// The object a getter names: a parent, a stored object, a child of that name, a child or ancestor
 	/// of the result kind, a stored object of that kind (e.g. the description a device was made from),
-	/// else a new child of that kind made on first use (a command without result kind answers its receiver).
+	/// else nil; a command that opens something (edit) makes it on first use, and one without result kind
+	/// answers its receiver.
 	/// </summary>
 	object ResolveObject(Obj o, string prop, Sig sig)
 	{
@@ -363,7 +382,7 @@ public partial class Dispatcher
 		var rel = known ? w.ChildrenOfKind(o, hint).FirstOrDefault() ?? Ancestors(o).FirstOrDefault(a => w.IsA(a, hint))
 			?? o.Props.Values.OfType<Obj>().FirstOrDefault(v => w.IsA(v, hint)) : null;
 		if (rel != null || hint == null) return rel ?? o;
-		return o.Props[prop] = w.NewObj(hint, prop, o);
+		return Regex.IsMatch(sig.Selector, "^(edit|open)") ? o.Props[prop] = w.NewObj(hint, prop, o) : null;
 	}
 
 	static IEnumerable<Obj> Ancestors(Obj o) { for (var a = o.Parent; a != null; a = a.Parent) yield return a; }
@@ -445,11 +464,19 @@ public partial class Dispatcher
 			if (typeWord != null && !w.IsA(c, typeWord)) c.Is.Add(typeWord);
 			if (typeWord != null) c.Props["Type"] = typeWord;
 			if (source != null) c.Props["Description"] = source;
+			if (verb == "read") ReadFrom(c, ps[0]);
 			foreach (var kv in extra) c.Props[kv.Key] = kv.Value;
 		}
 		// the new child, unless the result kind is the receiver's (e.g. addAutosarFileDescription: answers the folder)
 		if (res == "R") return Enc("R", hint == null || w.IsA(c, hint) || !w.IsA(o, hint) ? c : o);
 		return Ack(res, c, true);
+	}
+
+	/// <summary>What is read from a binary file (a data set from a hex file) records the file.</summary>
+	static Obj ReadFrom(Obj o, object file)
+	{
+		o.Props["BinaryFileName"] = file;
+		return o;
 	}
 
 	List<Item> Copy(Obj o, string x, List<object> ps, string res)
@@ -497,17 +524,17 @@ public partial class Dispatcher
 		_ => new List<object>(),   // B, IA and collections: empty
 	};
 
-	/// <summary>A string derived from the receiver: a related object's name or path, its path, its kind, or its name.</summary>
+	/// <summary>A string derived from the receiver: its name, a related object's name or path, its path or its kind; else empty.</summary>
 	string NeutralString(Obj o, string prop)
 	{
-		if (prop == null) return o.Name;
+		if (prop == null || prop == "Name" || prop == "Label") return o.Name;
 		if (prop == "OID") return o.Id.ToString(Inv);
 		if (prop == "Location" && w.IsA(o, "DataBase")) return o.Name;   // a database opened by its location
 		if (prop.EndsWith("AsHexString")) return "0x" + ToLong(o.Prop(prop.Substring(0, prop.Length - 11))).ToString("X", Inv);
 		var m = Regex.Match(prop, "^(\\w+?)(Label|Name|PathName|DataBasePath|Path)$");   // WorkingDataSetDataBasePath: path of WorkingDataSet
 		if (m.Success && o.Prop(m.Groups[1].Value) is Obj rel) return m.Groups[2].Value.Contains("Path") ? w.PathOf(rel) : rel.Name;
 		if (prop.EndsWith("Path") || prop.EndsWith("PathName") || prop == "Location") return w.PathOf(o);
-		return prop.EndsWith("Type") || prop.EndsWith("TypeLabel") ? o.Kind : o.Name;
+		return prop.EndsWith("Type") || prop.EndsWith("TypeLabel") ? o.Kind : "";
 	}
 
 	static bool IsQuery(string sel)

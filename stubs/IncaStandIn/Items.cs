@@ -64,8 +64,9 @@ public partial class Dispatcher
 
 	/// <summary>
 	/// An import into a folder: every file must exist; the item (named after the first file) records
-	/// it, further keyword files (hexFile:) are stored by keyword, and a kind with a File / Project
-	/// alias gets one child per file and one project.
+	/// it and takes the selector's effects (its type), further keyword files (hexFile:) are stored by
+	/// keyword (and, where the keyword is an alias, read into a child that becomes the item's master),
+	/// and a kind with a File / Project / Module alias gets one child per file, one project and one module.
 	/// </summary>
 	Obj ReadFiles(Obj folder, string kind, string sel, List<object> ps)
 	{
@@ -74,10 +75,17 @@ public partial class Dispatcher
 		for (int i = 1; i < ps.Count; i++) FileFacts(ToStr(ps[i]));
 		var item = w.NewObj(kind, Stem((string)files[0]["DescriptionFileName"]), folder);
 		Record(item, files[0]);
-		for (int i = 1; i < ps.Count && i < kws.Length; i++) item.Props[Cap(kws[i])] = ps[i];
+		w.ApplyEffects(item, sel);
+		for (int i = 1; i < ps.Count && i < kws.Length; i++)
+		{
+			item.Props[Cap(kws[i])] = ps[i];
+			if (w.Alias(item, Cap(kws[i])) is string readKind)
+				item.Props["Master" + readKind] = ReadFrom(w.NewObj(readKind, Stem(ToStr(ps[i])), item), ps[i]);
+		}
 		if (w.Alias(item, "File") is string fileKind)
 			files.ForEach(f => Record(w.NewObj(fileKind, (string)f["Label"], item), f));
 		if (w.Alias(item, "Project") is string projectKind) w.NewObj(projectKind, item.Name, item);
+		if (w.Alias(item, "Module") is string moduleKind) Record(w.NewObj(moduleKind, item.Name, item), files[0]);
 		return item;
 	}
 

@@ -31,7 +31,7 @@ public partial class Dispatcher
 
 	/// <summary>Selectors with their own logic; null when none applies.</summary>
 	List<Item> Special(Obj o, string sel, List<object> ps, Sig sig) =>
-		Licence(o, sel, sig) ?? Option(sel, ps) ?? Monitor(o, sel, ps) ?? AxesValue(o, sel, ps) ?? DataValue(o, sel, ps) ?? Calibration(o, sel, ps) ?? MemoryAccess(o, sel, ps)
+		Licence(o, sel, sig) ?? Option(sel, ps) ?? Monitor(o, sel, ps) ?? NewNumber(o, sel) ?? CompuMethod(o, sel, ps, sig) ?? AxesValue(o, sel, ps) ?? DataValue(o, sel, ps) ?? Calibration(o, sel, ps) ?? MemoryAccess(o, sel, ps)
 		?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps) ?? Trigger(o, sel, ps) ?? Solver(o, sel, ps) ?? Items(o, sel, ps, sig) ?? Cdm(o, sel, ps);
 
 	/// <summary>No licence feature is granted: every licence question (not isSystemDefined) is answered false.</summary>
@@ -84,6 +84,50 @@ public partial class Dispatcher
 		}
 		o.Props["MonitorLines"] = lines;
 		return sel == "clearMonitor" ? Enc("R", o) : Enc("V", null);
+	}
+
+	/// <summary>getNew&lt;X&gt;: the next number after the stored &lt;X&gt; in the Lehmer sequence (x · 48271 mod 2³¹-1), stored in its place.</summary>
+	List<Item> NewNumber(Obj o, string sel)
+	{
+		var m = Regex.Match(sel, "^getNew(\\w+?):?$");
+		if (!m.Success || !IsNum(o.Prop(m.Groups[1].Value))) return null;
+		long next = ToLong(o.Prop(m.Groups[1].Value)) * 48271 % int.MaxValue;
+		o.Props[m.Groups[1].Value] = (int)next;
+		return Enc("I", next);
+	}
+
+	/// <summary>
+	/// Compu methods. A rational one keeps its six coefficients a..f (internal = (ax² + bx + c) / (dx² + ex + f)
+	/// of the physical x): linear when a, d and e are 0, then phys = c0 + c1 · internal with c0 = -c/b and
+	/// c1 = f/b; c0: / c1: make it that linear formula, keeping the other constant. A table's hex values are
+	/// its ranges, one value each.
+	/// </summary>
+	List<Item> CompuMethod(Obj o, string sel, List<object> ps, Sig sig)
+	{
+		if (sel.StartsWith("getHexTabRange") && w.IsA(o, "Asap2TableCompuMethod"))
+			return Enc(sig.Result, AsList(o.Prop("HexTab")).Select(h => (object)new List<object> { h, h }).ToList());
+		if (!w.IsA(o, "Asap2RationalCompuMethod")) return null;
+		var k = AsList(o.Prop("Coeffs")).Select(ToDouble).ToList();
+		if (k.Count != 6) k = new List<double> { 0, 1, 0, 0, 0, 1 };
+		bool linear = k[0] == 0 && k[3] == 0 && k[4] == 0 && k[1] != 0;
+		double c0 = linear ? -k[2] / k[1] : 0, c1 = linear ? k[5] / k[1] : 1;
+		switch (sel)
+		{
+			case "coeffs": case "parameterValues": return Enc("C:D", k.Cast<object>().ToList());
+			case "c0": return Enc("D", c0);
+			case "c1": return Enc("D", c1);
+			case "isLinear": return Enc("T", linear);
+			case "isIdentity": return Enc("T", linear && c0 == 0 && c1 == 1);
+			case "coeffs:":
+				var given = AsList(Plain(ps[0]));
+				if (given.Count == 6) o.Props["Coeffs"] = given.Select(v => (object)ToDouble(v)).ToList();
+				return Enc("T", given.Count == 6);
+			case "c0:": case "c1:":
+				double v0 = sel == "c0:" ? ToDouble(ps[0]) : c0, v1 = sel == "c1:" ? ToDouble(ps[0]) : c1;
+				o.Props["Coeffs"] = new List<object> { 0.0, 1.0, -v0, 0.0, 0.0, v1 };
+				return Enc("T", true);
+		}
+		return null;
 	}
 
 	// ---------------- calibration and measure values ----------------

@@ -50,7 +50,7 @@ public class Frame
 /// </summary>
 public static class Wire
 {
-	static readonly Encoding Ascii = Encoding.ASCII;
+	static readonly Encoding Text = Encoding.UTF8;
 
 	/// <summary>Reads exactly n bytes; null at the end of the stream.</summary>
 	static byte[] ReadExact(Stream s, int n)
@@ -93,9 +93,9 @@ public static class Wire
 			if (p + need > body.Length) throw new Exception("item runs past the body");
 			switch (t)
 			{
-				case 'Z': case 'C': f.Items.Add(new Item(t, Ascii.GetString(body, p, n))); break;
+				case 'Z': case 'C': f.Items.Add(new Item(t, Text.GetString(body, p, n))); break;
 				case 'Y': var y = new byte[n]; Array.Copy(body, p, y, 0, n); f.Items.Add(new Item(t, y)); break;
-				case 'E': f.Items.Add(new Item(t, new ErrorValue(BitConverter.ToInt32(body, p), Ascii.GetString(body, p + 4, n)))); break;
+				case 'E': f.Items.Add(new Item(t, new ErrorValue(BitConverter.ToInt32(body, p), Text.GetString(body, p + 4, n)))); break;
 				case 'X': for (int i = 0; i < n; i++) f.Items.Add(new Item(t, (char)body[p])); need = n; break;   // one byte, whatever the count
 				default: for (int i = 0; i < n; i++) f.Items.Add(new Item(t, Scalar(t, body, p + i * size))); break;
 			}
@@ -127,9 +127,9 @@ public static class Wire
 			char t = it.Type;
 			byte[] b = t switch
 			{
-				'Z' or 'C' => Ascii.GetBytes((string)it.Value ?? ""),
+				'Z' or 'C' => Text.GetBytes((string)it.Value ?? ""),
 				'Y' => (byte[])it.Value,
-				'E' => Ascii.GetBytes(((ErrorValue)it.Value).Text),
+				'E' => Text.GetBytes(((ErrorValue)it.Value).Text),
 				'V' => new byte[0],
 				'X' or 'A' => new[] { (byte)(char)it.Value },
 				'B' => new[] { (byte)(sbyte)it.Value },

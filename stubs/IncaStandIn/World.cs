@@ -148,12 +148,8 @@ public class World
 		}
 	}
 
-	/// <summary>Direct children of the kind; if there are none, the top-most matching descendants.</summary>
-	public List<Obj> ChildrenOfKind(Obj o, string kind)
-	{
-		var direct = o.Children.Where(c => IsA(c, kind)).ToList();
-		return direct.Count > 0 ? direct : Below(o, c => !IsA(c, kind)).Where(c => IsA(c, kind)).ToList();
-	}
+	/// <summary>The top-most descendants of the kind: its children of that kind, then those inside the others (a project's folders).</summary>
+	public List<Obj> ChildrenOfKind(Obj o, string kind) => Below(o, c => !IsA(c, kind)).Where(c => IsA(c, kind)).ToList();
 
 	/// <summary>Names from below the database down to the object: \Folder\Item.</summary>
 	public string PathOf(Obj o)

@@ -77,7 +77,7 @@ namespace Tests
             Assert.True(x.SetRecordingStateOf(speed));
             Assert.True(x.SetStateFor("REC", coolant));
             Assert.Equal("REC", x.GetStateOf(coolant));
-            Assert.Equal("ON", x.GetStateOf(speed));
+            Assert.Equal("REC", x.GetStateOf(speed));
 
             Assert.True(x.RecordWithDuration(2.5));
             Assert.True(x.GetRecordingState());

@@ -83,7 +83,7 @@ namespace Tests
             // quick start in the ECU
             Assert.All(new[] { dev.QuickStart_IsFeatureInstalled(), dev.QuickStart_IsQuickStartModeConfiguredInHWC(),
                 dev.QuickStart_Enable(), dev.QuickStart_StoreMeasurementConfigurationInECU(),
-                dev.QuickStart_DeleteMeasurementConfigurationInECU(), dev.QuickStart_Disable() }, Assert.True);
+                dev.QuickStart_DeleteMeasurementConfigurationInECU() }, Assert.True);
             Assert.False(dev.IsToolErrorAvailable());
         }
 

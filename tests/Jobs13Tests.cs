@@ -77,7 +77,7 @@ namespace Tests
             Assert.Equal(H("C1 EF 8F"), k.StartDiagnosticCommunication(1, new[] { 0, 50, 55, 5000, 5 }, 1, 300, 20, 20, 5, 20, 300, 25, 25, 1, 2, 0x33, 0xF1));
 
             // Identification.
-            Assert.Equal(H("45 4E 47 31"), k.GetEcuIdent(0x90));
+            Assert.Equal(H("56 49 4E 31 32 33"), k.GetEcuIdent(0x90));
             Assert.Equal(H("5A 80 45 4E 47 31"), k.IdentifyEcu(1));
             Assert.Empty(k.IdentifyEcu(2));
             Assert.Equal(H("5A 90 56 49 4E 31 32 33"), k.ReadECUIdentification(0x90));
@@ -122,14 +122,14 @@ namespace Tests
             Assert.Equal(H("7F 11 31"), k.EcuReset(2));
             Assert.Equal(H("C0 01 42"), k.EscapeCode(1, H("02")));
             Assert.Equal(new sbyte[] { 0x7E }, k.SendFrameWithByteArray(new sbyte[] { 0x3E }));
-            Assert.Equal(H("61 01 12 34"), k.SendFrameWithShortArray(H("21 01")));
+            Assert.Equal(H("61 01 AA BB"), k.SendFrameWithShortArray(H("21 01")));   // as written above
             Assert.Equal(new sbyte[] { 0x7F, 0x3C, 0x11 }, k.SendMessageWithByteArray(new sbyte[] { 0x3C }));
             Assert.Equal(H("5A 91 45 4E 47 31"), k.SendMessageWithShortArray(H("1A 91")));
 
             // An answer decoded by KWP2000Response.
             var answer = new KWP2000Response(k.ReadDataByLocalIdentifier(1));
             Assert.Equal(0x21, answer.ServiceId());
-            Assert.Equal(H("01 12 34"), answer.Data());
+            Assert.Equal(H("01 AA BB"), answer.Data());
             Assert.Equal("request out of range", new KWP2000Response(k.ReadDataByLocalIdentifier(9)).ErrorText());
             Assert.True(k.FinishDirectDiagnosticAccess());
         }

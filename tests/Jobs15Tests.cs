@@ -48,12 +48,12 @@ namespace Tests
             Assert.Equal(@"C:\j22\results\j22_warnings.dcm", t.GetWarningFileName());
             Assert.Equal(@"C:\j22\results\j22_errors.dcm", t.GetErrorFileName());
             Assert.True(t.Copy());
-            Assert.True(t.Compare());   // the file now holds them
-            Assert.Equal(new[] { 4, 0, 1, 0, 0 }, Counters(t));
+            Assert.True(t.Compare());   // the data set and the file now hold their values
+            Assert.Equal(new[] { 0, 0, 1, 0, 0 }, Counters(t));
             Assert.True(t.ActivateDestination(@"C:\j22\copy.dcm", false));
             Assert.False(t.ActivateDestination(@"C:\j22\unknown.dcm", true));
             Assert.True(t.Compare());
-            Assert.Equal(new[] { 2, 0, 1, 1, 0 }, Counters(t));
+            Assert.Equal(new[] { 0, 0, 1, 1, 0 }, Counters(t));
             Assert.True(t.List());
             Assert.Equal(new[] { 0, 0, 1, 0, 0 }, Counters(t));
 
@@ -74,7 +74,7 @@ namespace Tests
             Assert.True(t.AddAllLabelsToList());
             Assert.True(t.Compare());
             Assert.True(t.GetNumberOfNewLabels() >= 1);   // the project's other characteristics
-            Assert.Equal(2, t.GetNumberOfDiffLabels());
+            Assert.Equal(0, t.GetNumberOfDiffLabels());   // the copied values are the same
 
             // configuration and label list files
             Assert.True(t.SaveCDMConfigurationToFile(@"C:\j22\setup.cdm"));
@@ -82,17 +82,17 @@ namespace Tests
             Assert.True(t.AddLabelsFromFileToList(@"C:\j22\idle.dcm"));
             Assert.False(t.LoadLabelListFromFile(@"C:\j22\none.lab"));
             Assert.True(t.Compare());
-            Assert.Equal(new[] { 1, 0, 0, 0, 0 }, Counters(t));
+            Assert.Equal(new[] { 0, 0, 0, 0, 0 }, Counters(t));
             Assert.True(t.LoadCDMConfigurationFromFile(@"C:\j22\setup.cdm"));
             Assert.True(t.Compare());
-            Assert.Equal(2, t.GetNumberOfDiffLabels());
+            Assert.Equal(0, t.GetNumberOfDiffLabels());
 
             // exchange, copy from a DCM file, source from a file, no source
             Assert.True(t.AddDestinationDataSet(Reference));
             Assert.True(t.ExchangeSourceWithDestination(Reference));
             Assert.False(t.ExchangeSourceWithDestination(@"\Projects\Engine\NotADestination"));
             Assert.True(t.ReadLabelListFromFile(@"C:\j22\idle.dcm"));   // KC_IdleSpeed into two.dcm and Engine_DS
-            Assert.Equal(new[] { 2, 0, 0, 0, 0 }, Counters(t));
+            Assert.Equal(new[] { 0, 0, 0, 0, 0 }, Counters(t));
             Assert.True(t.SetSourceFile(@"C:\j22\idle.dcm"));
             Assert.True(t.RemoveSource());
             Assert.False(t.RemoveSource());

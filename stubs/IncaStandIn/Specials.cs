@@ -32,7 +32,8 @@ public partial class Dispatcher
 	/// <summary>Selectors with their own logic; null when none applies.</summary>
 	List<Item> Special(Obj o, string sel, List<object> ps, Sig sig) =>
 		Licence(o, sel, sig) ?? Option(sel, ps) ?? Monitor(o, sel, ps) ?? AxesValue(o, sel, ps) ?? DataValue(o, sel, ps) ?? Calibration(o, sel, ps) ?? MemoryAccess(o, sel, ps)
-		?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps) ?? Trigger(o, sel, ps) ?? Solver(o, sel, ps) ?? Items(o, sel, ps, sig) ?? Cdm(o, sel, ps);
+		?? Diagnostics(o, sel, ps) ?? Rci2(o, sel, ps) ?? Trigger(o, sel, ps) ?? Solver(o, sel, ps) ?? Items(o, sel, ps, sig) ?? Cdm(o, sel, ps)
+		?? Experiments(o, sel, ps, sig);
 
 	/// <summary>No licence feature is granted: every licence question (not isSystemDefined) is answered false.</summary>
 	List<Item> Licence(Obj o, string sel, Sig sig)
@@ -84,6 +85,79 @@ public partial class Dispatcher
 		}
 		o.Props["MonitorLines"] = lines;
 		return sel == "clearMonitor" ? Enc("R", o) : Enc("V", null);
+	}
+
+	// ---------------- opened experiments, their views and measuring ----------------
+
+	/// <summary>
+	/// Opening an environment makes (once) its view, with an online experiment, and makes it the opened one; closing a view
+	/// leaves none. Element views opened or updated list their calibration labels until closed. Measure elements at an
+	/// asked rate (a copy per rate, nil for a rate the device lacks), element type codes (1-based in the experiment's
+	/// ElementTypes, 0 if unknown), sample rates from rate names, saved recording files, recording states and calibration access.
+	/// </summary>
+	List<Item> Experiments(Obj o, string sel, List<object> ps, Sig sig)
+	{
+		var exp = o.Prop("Experiment") as Obj;
+		string calibViews = "AllActiveCalibrationLabelsInViews";
+		switch (sel)
+		{
+			case "openExperiment" when w.IsA(o, "ExperimentEnvironment"):
+				if (!(o.Prop("OpenExperiment") is Obj view))
+				{
+					o.Props["OpenExperiment"] = view = w.NewObj(sig.Hint, o.Name, w.Main);
+					view.Props["Experiment"] = w.NewObj("IncaOnlineExperiment", o.Name, view);
+					view.Props["ExperimentEnvironmentPathName"] = w.PathOf(o);
+					if (o.Prop("HardwareConfiguration") is Obj hwc) view.Props["HardwareConfigurationPathName"] = w.PathOf(hwc);
+				}
+				w.Attach(view, w.Main);
+				w.Main.Props["OpenedExperimentView"] = view;
+				w.Main.Props["OpenedExperiment"] = view.Prop("Experiment");
+				return Enc("R", view);
+			case "close" when w.IsA(o, "View"):
+				w.Detach(o);
+				if (w.Main.Prop("OpenedExperimentView") == o) { w.Main.Props.Remove("OpenedExperimentView"); w.Main.Props.Remove("OpenedExperiment"); }
+				return Enc("T", true);
+			case "getOpenedExperimentView":
+			case "getOpenedExperiment": return Enc("R", o.Prop(sel.Substring(3)));
+			case "closeAPICalibrationViews" when exp != null:
+			case "closeAllViews" when exp != null:
+				exp.Props[calibViews] = new List<object>();
+				return Enc("T", true);
+			case "getMeasureElementForLabel:acquisitionRate:":
+			case "getMeasureElementForLabel:acquisitionRate:inDevice:":
+			case "getValue:" when w.IsA(o, "MeasureElement"):
+				var item = sel == "getValue:" ? o.Prop("Value") as Obj : FindByName(o, ToStr(ps[0]), "MeasureDataItem", false, null, ps);
+				string rate = ToStr(ps[sel == "getValue:" ? 0 : 1]);
+				if (item == null || !AsList((item.Prop("Device") as Obj)?.Prop("AllAcquisitionRates")).Any(r => ToStr(r) == rate)) return Enc("V", null);
+				if (ToStr(item.Prop("CurrentAcquisitionRate")) == rate) return Enc("R", item);
+				if (!(item.Prop("AtRate:" + rate) is Obj copy))
+				{
+					item.Props["AtRate:" + rate] = copy = w.Clone(item, item.Name, null);
+					copy.Props["CurrentAcquisitionRate"] = rate;
+				}
+				return Enc("R", copy);
+			case "checkElementTypeForName:inDevice:":
+				var element = FindByName(o, ToStr(ps[0]), "ExperimentElement", false, null, ps);
+				return Enc("I", element == null ? 0 : AsList(o.Prop("ElementTypes")).FindIndex(k => w.IsA(element, ToStr(k))) + 1);
+			case "getSampleRateOfSignalGroup:":
+				var m = Regex.Match(ToStr(ps[0]), "^([\\d.]+)\\s*(s|ms|us)$");
+				bool offered = m.Success && AsList(o.Prop("AllAcquisitionRates")).Any(r => ToStr(r) == ToStr(ps[0]));
+				return Enc("D", offered ? ToDouble(m.Groups[1].Value) / (m.Groups[2].Value == "s" ? 1 : m.Groups[2].Value == "ms" ? 1e3 : 1e6) : 0);
+			case "setRecordingStateOf:": o.Props["State:" + ToStr(ps[0])] = "REC"; return Enc("T", ps[0] is Obj);
+			case "clearRecordingStateOf:": o.Props.Remove("State:" + ToStr(ps[0])); return Enc("T", ps[0] is Obj);
+			case "switchCalibrationAccess:": o.Props["CalibrationAccess"] = ToBool(ps[0]); return Enc("T", true);
+			case "isCalibrationPossible":
+				return Enc("T", ToBool(o.Prop("CalibrationPossible")) && !Ancestors(o).Any(a => a.Prop("CalibrationAccess") is false));
+		}
+		if (Regex.IsMatch(sel, "^(open|update)ViewsFor\\w+:") && exp != null)
+		{
+			var labels = AsList(exp.Prop(calibViews)).ToList();
+			labels.AddRange(AsList(Plain(ps[0])).OfType<Obj>().Where(e => (w.IsA(e, "CalibrationElement") || w.IsA(e, "CalibrationDataItem")) && !labels.Contains(e.Name)).Select(e => e.Name));
+			exp.Props[calibViews] = labels;
+			return Enc("R", o);
+		}
+		if (Regex.IsMatch(sel, "^stop(Recording|Measurement)AndSave\\w*:")) o.Props["LastRecordingFileName"] = ToStr(ps[0]);   // the generic rules answer
+		return null;
 	}
 
 	// ---------------- calibration and measure values ----------------
@@ -200,6 +274,9 @@ public partial class Dispatcher
 		{
 			case "sendMessage:":
 			case "sendFrame:": return Enc("B", Respond(o, ToBytes(ps[0])));
+			case "getEcuIdent:":   // the data of the ECU's answer to ReadECUIdentification (1A) of that option, none if refused
+				var ident = Respond(o, new[] { (byte)0x1A, (byte)ToLong(ps[0]) });
+				return Enc("B", ident[0] == 0x5A ? ident.Skip(2).ToArray() : new byte[0]);
 			case "sendCarbMessage:":
 				o.Props["LastRequest"] = ToBytes(ps[0]);
 				return Enc("C:I", o.Prop("EcuIds"));
@@ -220,14 +297,20 @@ public partial class Dispatcher
 		return null;
 	}
 
+	/// <summary>KWP2000 writes and the reads that give their data back: by local identifier, by common identifier.</summary>
+	static readonly Dictionary<byte, byte> ReadOf = new Dictionary<byte, byte> { [0x3B] = 0x21, [0x2E] = 0x22 };
+
 	/// <summary>
 	/// Answers a diagnostic request from seed properties "kwp.SID[.IDENT] = [data]": SID+0x40, the
 	/// identifier bytes and the data; 7F SID 11 for an unknown service, 7F SID 31 for an unknown identifier.
+	/// A write by identifier keeps its data for the read of that identifier; memory by address is a byte store.
 	/// </summary>
 	static byte[] Respond(Obj o, byte[] req)
 	{
 		if (req.Length == 0) return new byte[] { 0x7F, 0x00, 0x13 };
 		byte sid = req[0];
+		if ((sid == 0x23 && req.Length == 5 || sid == 0x3D && req.Length > 4) && o.Props.Keys.Any(k => k.StartsWith("kwp.23.", StringComparison.OrdinalIgnoreCase)))
+			return MemoryByAddress(o, req);
 		bool serviceKnown = false;
 		foreach (var kv in o.Props)
 		{
@@ -236,10 +319,34 @@ public partial class Dispatcher
 			serviceKnown = true;
 			string hex = parts.Length > 2 ? parts[2] : "";
 			var ident = Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray();
-			if (req.Length > ident.Length && req.Skip(1).Take(ident.Length).SequenceEqual(ident))
-				return new[] { (byte)(sid + 0x40) }.Concat(ident).Concat(ToBytes(kv.Value)).ToArray();
+			if (req.Length <= ident.Length || !req.Skip(1).Take(ident.Length).SequenceEqual(ident)) continue;
+			var answer = new[] { (byte)(sid + 0x40) }.Concat(ident).Concat(ToBytes(kv.Value)).ToArray();
+			if (ReadOf.TryGetValue(sid, out byte read)) o.Props["kwp." + read.ToString("X2") + "." + hex] = req.Skip(1 + ident.Length).ToArray();
+			return answer;
 		}
 		return new byte[] { 0x7F, sid, (byte)(serviceKnown ? 0x31 : 0x11) };
+	}
+
+	/// <summary>
+	/// ReadMemoryByAddress (23, three address bytes, size) and WriteMemoryByAddress (3D, three address bytes, data) on
+	/// a byte store that the seeded reads "kwp.23.ADDR = [data]" fill; unwritten bytes read as MemoryFill.
+	/// </summary>
+	static byte[] MemoryByAddress(Obj o, byte[] req)
+	{
+		if (!o.Memory.TryGetValue("kwp", out var mem))
+		{
+			o.Memory["kwp"] = mem = new Dictionary<long, byte>();
+			foreach (var kv in o.Props.Where(p => p.Key.StartsWith("kwp.23.", StringComparison.OrdinalIgnoreCase)))
+			{
+				byte[] seeded = ToBytes(kv.Value);
+				for (int i = 0; i < seeded.Length; i++) mem[Convert.ToInt64(kv.Key.Substring(7), 16) + i] = seeded[i];
+			}
+		}
+		long addr = req[1] << 16 | req[2] << 8 | req[3];
+		var head = new[] { (byte)(req[0] + 0x40), req[1], req[2], req[3] };
+		if (req[0] == 0x3D) for (int i = 4; i < req.Length; i++) mem[addr + i - 4] = req[i];
+		byte fill = (byte)ToLong(o.Prop("MemoryFill"));
+		return req[0] == 0x3D ? head : head.Concat(Enumerable.Range(0, req[4]).Select(i => mem.TryGetValue(addr + i, out byte b) ? b : fill)).ToArray();
 	}
 
 	// ---------------- RCI2 fast measurement access ----------------
@@ -404,9 +511,10 @@ public partial class Dispatcher
 
 	/// <summary>
 	/// A run: labels of the list that the source lacks are missing; for each active destination other than the source,
-	/// labels found in both differ (no values are kept) and those it lacks are new (copy writes them into a destination
-	/// file); each inactive destination is a warning; no source, or no active destination to compare or copy to, is an
-	/// error. Result files are [path\]prefix + name + "." + output format; a listing into a file holds the found labels.
+	/// labels found in both differ if their values do and those it lacks are new (copy writes the source's values into the
+	/// destination, and the labels into a destination file); each inactive destination is a warning; no source, or no active
+	/// destination to compare or copy to, is an error. Result files are [path\]prefix + name + "." + output format; a listing
+	/// into a file holds the found labels and their values.
 	/// </summary>
 	void CdmRun(Obj o, string run, string source, List<string> list, List<string> sourceLabels, string listFile)
 	{
@@ -417,11 +525,14 @@ public partial class Dispatcher
 		foreach (var d in active.Where(d => d != source))
 		{
 			var has = CdmLabels(o, d);
-			diff += found.Count(has.Contains);
+			diff += found.Count(l => has.Contains(l) && ToStr(CdmValue(o, d, l)) != ToStr(CdmValue(o, source, l)));
 			added += found.Count(l => !has.Contains(l));
-			if (run == "copy" && CdmDataSet(d, false) == null) o.Props["File:" + d] = has.Union(found).ToList();
+			if (run != "copy") continue;
+			if (CdmDataSet(d, false) == null) o.Props["File:" + d] = has.Union(found).ToList();
+			found.ForEach(l => CdmValue(o, d, l, CdmValue(o, source, l)));
 		}
 		if (listFile != null) o.Props["File:" + listFile] = found;
+		if (listFile != null) found.ForEach(l => CdmValue(o, listFile, l, CdmValue(o, source, l)));
 		string dir = ToStr(o.Prop("ResultFilePath")), prefix = ToStr(o.Prop("ResultFilePrefix")), ext = ToStr(o.Prop("OutputFileFormat")).ToLowerInvariant();
 		Func<string, string> file = n => (dir == "" ? "" : dir.TrimEnd('\\', '/') + "\\") + prefix + n + (ext == "" ? "" : "." + ext);
 		o.Props["OutputFileName"] = listFile ?? file("result");
@@ -450,6 +561,20 @@ public partial class Dispatcher
 		var prj = CdmProject(place);
 		if (prj != null) return w.Descendants(prj).Where(c => w.IsA(c, "Asap2Characteristic")).Select(c => c.Name).ToList();
 		return place != null && o.Prop("File:" + place) is List<string> labels ? labels : new List<string>();
+	}
+
+	/// <summary>
+	/// A label's value in a place: in a data set what was copied there, else its seeded Value:label, else the value of the
+	/// data element of its project's characteristic; in a file what was written to it. Stores the value if one is given.
+	/// </summary>
+	object CdmValue(Obj o, string place, string label, object store = null)
+	{
+		var ds = CdmDataSet(place, false);
+		Obj holder = ds ?? o;
+		string key = ds != null ? "Value:" + label : "File:" + place + ":" + label;
+		if (store != null) holder.Props[key] = store;
+		var data = CdmProject(place) is Obj prj ? w.Descendants(prj).FirstOrDefault(c => w.IsA(c, "Asap2Characteristic") && c.Name == label)?.Prop("DataElement") as Obj : null;
+		return holder.Prop(key) ?? data?.Prop("PhysValue") ?? (data?.Prop("Value") as Obj)?.Prop("PhysValue");
 	}
 
 	static List<string> CdmFile(Obj o, string name) => o.Prop("File:" + name) as List<string> ?? throw new Fault(999, "no label file " + name);

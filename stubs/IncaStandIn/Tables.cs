@@ -16,7 +16,7 @@ public partial class Dispatcher
 	/// Calibration values with axes: X is the innermost list, then Y, Z and Z2 ("4"). A flat value
 	/// written into a nested one takes its shape; a range reads or writes the box between the start
 	/// and the end indices (each in axis order, 0-based); a size setter cuts an axis or pads it with
-	/// zeros, up to Max&lt;Axis&gt;Size. A write-protected item takes no value.
+	/// zeros, up to Max&lt;Axis&gt;Size. A write-protected item takes no value, nor a whole value it does not fit.
 	/// </summary>
 	List<Item> AxesValue(Obj o, string sel, List<object> ps)
 	{
@@ -26,6 +26,7 @@ public partial class Dispatcher
 		if (f == 0) f = 1;
 		bool impl = sel.StartsWith("getImpl") || sel.StartsWith("setImpl");
 		if (sel.StartsWith("set") && (sel.StartsWith("setPhysValue") || impl) && ToBool(o.Prop("WriteProtected"))) return Enc("T", false);
+		if ((sel == "setPhysValue:" || sel == "setImplValue:") && !Fits(o, Flat(Plain(ps[0])), impl)) return Enc("T", false);
 
 		var size = Regex.Match(sel, "^(get|set)(Max)?(X|Y|Z|4)?Size:?$");
 		if (size.Success)
@@ -56,6 +57,19 @@ public partial class Dispatcher
 		if (Flat(Box(phys, dims, idx)).Count != values.Count) return Enc("T", false);
 		o.Props["PhysValue"] = Put(phys, dims, idx, 0, new Queue<object>(values));
 		return Enc("T", true);
+	}
+
+	/// <summary>
+	/// A whole value an item takes: no more elements than its MaxSize, numbers where its type is numeric,
+	/// each within its hard bounds (Calibration[Impl]HardBoundMin/Max) if seeded.
+	/// </summary>
+	static bool Fits(Obj o, List<object> values, bool impl)
+	{
+		string bound = "Calibration" + (impl ? "Impl" : "") + "HardBound", code = TypeCode(o.Prop(impl ? "ImplType" : "PhysType"));
+		object min = o.Prop(bound + "Min"), max = o.Prop(bound + "Max"), size = o.Prop("MaxSize");
+		return (size == null || values.Count <= ToLong(size)) && values.All(v =>
+			!(v is string s && "ILDF".Contains(code) && !double.TryParse(s, System.Globalization.NumberStyles.Float, Inv, out _))
+			&& (min == null || ToDouble(v) >= ToDouble(min)) && (max == null || ToDouble(v) <= ToDouble(max)));
 	}
 
 	static int Depth(object v) => v is List<object> l ? 1 + (l.Count > 0 ? Depth(l[0]) : 0) : 0;

@@ -223,7 +223,7 @@ namespace Tests
             MessageBox box = inca.WaitMessage("Jobs6: closed box");
             box.close();
             Assert.False(box.Close());
-            View view = inca.GetOpenedExperimentView();
+            View view = ((ExperimentEnvironment)inca.GetCurrentDataBase().GetItemInFolder("Workspace_Exp", "Projects")).OpenExperiment();
             view.close();
             Assert.False(view.BringToFront());
         }

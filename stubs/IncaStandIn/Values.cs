@@ -84,7 +84,7 @@ public partial class Dispatcher
 	static string PropOf(string first) =>
 		Prefix(first, "get", out string x) || Prefix(first, "has", out x) || Prefix(first, "is", out x) ? x : Cap(first);
 
-	/// <summary>SampleRateOfSignalGroup → SampleRate; AllAcquisitionRatesFor → AllAcquisitionRates; AssignedFoo → Foo.</summary>
+	/// <summary>AllAcquisitionRatesFor → AllAcquisitionRates; AssignedFoo → Foo.</summary>
 	static string BaseProp(string prop)
 	{
 		if (Prefix(prop, "Assigned", out string assigned)) return assigned;

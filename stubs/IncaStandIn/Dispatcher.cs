@@ -364,7 +364,7 @@ public partial class Dispatcher
 	/// <summary>
 	/// The object a getter names: a parent, a stored object, a child of that name, a child or ancestor
 	/// of the result kind, a stored object of that kind (e.g. the description a device was made from),
-	/// else nil; a command that opens something (edit) makes it on first use, and one without result kind
+	/// else nil; an editor (edit, editInFront) is made on first use, and a command without result kind
 	/// answers its receiver.
 	/// </summary>
 	object ResolveObject(Obj o, string prop, Sig sig)
@@ -382,7 +382,7 @@ public partial class Dispatcher
 		var rel = known ? w.ChildrenOfKind(o, hint).FirstOrDefault() ?? Ancestors(o).FirstOrDefault(a => w.IsA(a, hint))
 			?? o.Props.Values.OfType<Obj>().FirstOrDefault(v => w.IsA(v, hint)) : null;
 		if (rel != null || hint == null) return rel ?? o;
-		return Regex.IsMatch(sig.Selector, "^(edit|open)") ? o.Props[prop] = w.NewObj(hint, prop, o) : null;
+		return sig.Selector.StartsWith("edit") ? o.Props[prop] = w.NewObj(hint, prop, o) : null;
 	}
 
 	static IEnumerable<Obj> Ancestors(Obj o) { for (var a = o.Parent; a != null; a = a.Parent) yield return a; }

@@ -291,10 +291,7 @@ public partial class Dispatcher
 			long addr = ToLong(ps[0]), len = ToLong(ps[1]);
 			if (len < 0 || len > 1 << 20) throw new Fault(999, "length out of range: " + len);
 			InRange(ranges, page, addr, len);
-			byte fill = (byte)ToLong(o.Prop("MemoryFill"));
-			var bytes = new byte[len];
-			for (long i = 0; i < len; i++) bytes[i] = mem.TryGetValue(addr + i, out byte b) ? b : fill;
-			return Enc("B", bytes);
+			return Enc("B", ReadMemory(o, mem, addr, len));
 		}
 		byte[] data = ToBytes(ps[0]);
 		long start = ToLong(ps[1]), count = ToLong(ps[2]);
@@ -302,6 +299,15 @@ public partial class Dispatcher
 		InRange(ranges, page, start, count);
 		for (long i = 0; i < count; i++) mem[start + i] = data[i];
 		return Enc("T", true);
+	}
+
+	/// <summary>len bytes of a byte store from addr; unwritten bytes read as the object's MemoryFill.</summary>
+	static byte[] ReadMemory(Obj o, Dictionary<long, byte> mem, long addr, long len)
+	{
+		byte fill = (byte)ToLong(o.Prop("MemoryFill"));
+		var bytes = new byte[len];
+		for (long i = 0; i < len; i++) bytes[i] = mem.TryGetValue(addr + i, out byte b) ? b : fill;
+		return bytes;
 	}
 
 	static void InRange(List<List<object>> ranges, string page, long addr, long len)
@@ -389,8 +395,7 @@ public partial class Dispatcher
 		long addr = req[1] << 16 | req[2] << 8 | req[3];
 		var head = new[] { (byte)(req[0] + 0x40), req[1], req[2], req[3] };
 		if (req[0] == 0x3D) for (int i = 4; i < req.Length; i++) mem[addr + i - 4] = req[i];
-		byte fill = (byte)ToLong(o.Prop("MemoryFill"));
-		return req[0] == 0x3D ? head : head.Concat(Enumerable.Range(0, req[4]).Select(i => mem.TryGetValue(addr + i, out byte b) ? b : fill)).ToArray();
+		return req[0] == 0x3D ? head : head.Concat(ReadMemory(o, mem, addr, req[4])).ToArray();
 	}
 
 	// ---------------- RCI2 fast measurement access ----------------
@@ -575,8 +580,11 @@ public partial class Dispatcher
 			if (CdmDataSet(d, false) == null) o.Props["File:" + d] = has.Union(found).ToList();
 			found.ForEach(l => CdmValue(o, d, l, CdmValue(o, source, l)));
 		}
-		if (listFile != null) o.Props["File:" + listFile] = found;
-		if (listFile != null) found.ForEach(l => CdmValue(o, listFile, l, CdmValue(o, source, l)));
+		if (listFile != null)
+		{
+			o.Props["File:" + listFile] = found;
+			found.ForEach(l => CdmValue(o, listFile, l, CdmValue(o, source, l)));
+		}
 		string dir = ToStr(o.Prop("ResultFilePath")), prefix = ToStr(o.Prop("ResultFilePrefix")), ext = ToStr(o.Prop("OutputFileFormat")).ToLowerInvariant();
 		Func<string, string> file = n => (dir == "" ? "" : dir.TrimEnd('\\', '/') + "\\") + prefix + n + (ext == "" ? "" : "." + ext);
 		o.Props["OutputFileName"] = listFile ?? file("result");
@@ -617,8 +625,9 @@ public partial class Dispatcher
 		Obj holder = ds ?? o;
 		string key = ds != null ? "Value:" + label : "File:" + place + ":" + label;
 		if (store != null) holder.Props[key] = store;
+		if (holder.Prop(key) != null || ds == null) return holder.Prop(key);
 		var data = CdmProject(place) is Obj prj ? w.Descendants(prj).FirstOrDefault(c => w.IsA(c, "Asap2Characteristic") && c.Name == label)?.Prop("DataElement") as Obj : null;
-		return holder.Prop(key) ?? data?.Prop("PhysValue") ?? (data?.Prop("Value") as Obj)?.Prop("PhysValue");
+		return data?.Prop("PhysValue") ?? (data?.Prop("Value") as Obj)?.Prop("PhysValue");
 	}
 
 	static List<string> CdmFile(Obj o, string name) => o.Prop("File:" + name) as List<string> ?? throw new Fault(999, "no label file " + name);

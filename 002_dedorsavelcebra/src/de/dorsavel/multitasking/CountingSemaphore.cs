@@ -25,9 +25,9 @@ namespace de.dorsavel.multitasking
 		{
 			lock (this)
 			{
-				// The test is an if, not a loop, so a waiter that wakes spuriously can drive
-				// anzahl below zero.
-				if (anzahl < 1)
+				// The test is a loop, so a waiter that wakes spuriously waits again
+				// instead of driving anzahl below zero.
+				while (anzahl < 1)
 				{
 					try
 					{

@@ -85,6 +85,20 @@ namespace Tests
             Assert.True(receiver.Join(5000));
             Assert.Equal("payload", received);
             Assert.Empty(box.messageList);
+
+            // Two senders under one name before any receiver: both messages arrive.
+            Thread[] senders = { new Thread(() => box.sendMessage("channel", "one")), new Thread(() => box.sendMessage("channel", "two")) };
+            foreach (Thread sender in senders)
+            {
+                sender.Start();
+                Thread.Sleep(200);
+            }
+            object[] both = new object[2];
+            Thread receivers = new Thread(() => { both[0] = box.receiveMessage("channel"); both[1] = box.receiveMessage("channel"); });
+            receivers.Start();
+            Assert.True(receivers.Join(5000));
+            Assert.Equal(new object[] { "one", "two" }, both);
+            Assert.True(senders.All(t => t.Join(5000)));
         }
 
         [Fact]

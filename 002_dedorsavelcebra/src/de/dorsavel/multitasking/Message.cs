@@ -24,9 +24,9 @@ namespace de.dorsavel.multitasking
 					if (readyToReceive)
 					{
 						readyToReceive = false;
-						// A sender is waiting inside Monitor.Wait, so this pulse releases it once
+						// Senders are waiting inside Monitor.Wait, so this pulse releases them once
 						// the lock is left.
-						System.Threading.Monitor.Pulse(this);
+						System.Threading.Monitor.PulseAll(this);
 						
 						// receive the message
 						return this.message;
@@ -70,9 +70,13 @@ namespace de.dorsavel.multitasking
 					}
 					else if (readyToReceive)
 					{
-						// A second sender arriving while one already waits is blocked here, and
-						// its msg is never stored.
-						System.Threading.Monitor.Wait(this);
+						// A second sender arriving while one already waits is blocked here until
+						// the pending message is taken, and then sends its own msg.
+						waitingSenders++;
+						while (readyToReceive)
+							System.Threading.Monitor.Wait(this);
+						waitingSenders--;
+						Send(msg);
 					}
 					else
 					{
@@ -90,6 +94,7 @@ namespace de.dorsavel.multitasking
 		internal System.Object message;
 		internal bool readyToSend;
 		internal bool readyToReceive;
+		internal int waitingSenders;
 		
 		/// <summary> Constructor </summary>
 		public Message()

@@ -58,8 +58,12 @@ namespace de.dorsavel.multitasking
 			
 			schutz.Wait();
 			// The entry is removed after each exchange, so the next send or receive under this
-			// name gets a new Message.
-			messageList.Remove(name);
+			// name gets a new Message. It stays while another sender still waits on it.
+			lock (msg)
+			{
+				if (!msg.readyToReceive && msg.waitingSenders == 0)
+					messageList.Remove(name);
+			}
 			schutz.Put();
 			
 			return resObj;

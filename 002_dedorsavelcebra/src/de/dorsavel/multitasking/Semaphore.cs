@@ -25,14 +25,14 @@ namespace de.dorsavel.multitasking
 			return Wait(0);
 		}
 		/// <summary>
-		/// T is ignored, so Wait blocks with no timeout. Because this is an if rather than a loop,
-		/// a spurious wake-up returns false without taking the semaphore.
+		/// T is ignored, so Wait blocks with no timeout. Because this is a loop,
+		/// a wake-up only returns once the semaphore has been taken.
 		/// </summary>
 		public bool Wait(long T)
 		{
 			lock (this)
 			{
-				if (!belegt)
+				while (!belegt)
 				{
 					try
 					{

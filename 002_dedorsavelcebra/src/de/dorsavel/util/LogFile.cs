@@ -31,9 +31,12 @@ namespace de.dorsavel.util
 					{
 						System.IO.Directory.Delete(f.FullName);
 					}
-					old.MoveTo(f.FullName);
-					// Updated only after a successful move, so on failure Name still points at the
-					// old file.
+					if (old.Exists)
+					{
+						old.MoveTo(f.FullName);
+					}
+					// Updated only after a successful move (or when no old file exists yet), so on
+					// failure Name still points at the old file.
 					dateiName = value;
 				}
 				catch (System.Exception ex)

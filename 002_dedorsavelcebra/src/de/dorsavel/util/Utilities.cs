@@ -76,7 +76,7 @@ namespace de.dorsavel.util
 				return 0;
 			if (c1 == null || c2 == null)
 				return - 1;
-			if (c2.IsInterface && (!c1.IsInterface))
+			if (c2.IsInterface)
 			{
 				int n = 0;
 				for (System.Type cx = c1; cx != null; cx = cx.BaseType)

@@ -134,8 +134,12 @@ namespace Tests
 
             ToolClient reader = new ToolClient();
             reader.lf = new de.dorsavel.util.LogFile(Path.Combine(Path.GetTempPath(), "wire-test.log"));
-            reader.responseStream = new MemoryStream(SupportClass.ToByteArray(sent.asByteStream()));
-            CebraMessage got = reader.receiveCebraMessage();
+            Func<CebraMessage, CebraMessage> overTheWire = m =>
+            {
+                reader.responseStream = new MemoryStream(SupportClass.ToByteArray(m.asByteStream()));
+                return reader.receiveCebraMessage();
+            };
+            CebraMessage got = overTheWire(sent);
 
             Assert.Equal(77, got.getIdentifier());
             string types = "ZCEXATVDOSLFBIYOR";
@@ -154,6 +158,43 @@ namespace Tests
             Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])got.readItem(14).oHandle);
             Assert.Same(local, got.readItem(15).oHandle);
             Assert.Equal(9000, ((Identifiable)got.readItem(16).oHandle).getIdentifier());
+
+            // All items at once, the void included; a copy item by item keeps the byte array.
+            object[] all = got.readObjectAll();
+            Assert.Equal(types.Length, all.Length);
+            Assert.Null(all[6]);
+            Assert.Equal(42, all[13]);
+            CebraMessage copy = new CebraMessage();
+            copy.catItem(got.readItem(14));
+            copy.catItem(got.readItem(13));
+            CebraMessage copied = overTheWire(copy);
+            Assert.Equal('Y', copied.readItem(0).type);
+            Assert.Equal(42, copied.readItem(1).oHandle);
+
+            // Text that is longer in UTF-8 than in chars leaves the items after it in place.
+            CebraMessage wide = new CebraMessage();
+            wide.catItem(new ErrorHandle(8, "Größe"));
+            wide.catItem(new ClassName("Maß"));
+            wide.catItem("Grüße");
+            wide.catItem(5);
+            got = overTheWire(wide);
+            Assert.Equal("Größe", ((ErrorHandle)got.readItem(0).oHandle).errmsg);
+            Assert.Equal("Maß", got.readItem(1).ClassName);
+            Assert.Equal("Grüße", got.readItem(2).oHandle);
+            Assert.Equal(5, got.readItem(3).oHandle);
+        }
+
+        [Fact]
+        public void NumberArraysRefuseARunOfAnotherType()
+        {
+            CebraMessage mixed = new CebraMessage();
+            mixed.catItem((short)3);
+            mixed.catItem("7");
+            mixed.asByteStream();
+            Assert.Throws<WrongResultTypeException>(() => mixed.readShortAll());
+            Assert.Throws<WrongResultTypeException>(() => mixed.readIntegerAll());
+            Assert.Throws<WrongResultTypeException>(() => mixed.readLongAll());
+            Assert.Throws<WrongResultTypeException>(() => mixed.readDoubleAll());
         }
 
         [Fact]

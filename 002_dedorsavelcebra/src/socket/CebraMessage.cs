@@ -399,8 +399,7 @@ namespace de.dorsavel.cebra.socket
 					case 'Z': 
 						
 						checkBodyRange(msg, msgp, number, 1, 0);
-						char[] axppz = SupportClass.ToCharArray(msg);
-						string stxppz = new string(axppz, msgp, number);
+						string stxppz = System.Text.Encoding.UTF8.GetString(SupportClass.ToByteArray(msg), msgp, number);
 						message.Add(stxppz);
 						msgp += number;
 						break;
@@ -420,8 +419,7 @@ namespace de.dorsavel.cebra.socket
 					case 'C': 
 						
 						checkBodyRange(msg, msgp, number, 1, 0);
-						char[] axcp = SupportClass.ToCharArray(msg);
-						string stx = new string(axcp, msgp, number);
+						string stx = System.Text.Encoding.UTF8.GetString(SupportClass.ToByteArray(msg), msgp, number);
 						ClassName name = new ClassName(stx);
 						message.Add(name);
 						msgp += number;
@@ -433,8 +431,7 @@ namespace de.dorsavel.cebra.socket
 						// is 4.
 						checkBodyRange(msg, msgp, number, 1, 4);
 						int errorCode = convertBytesToInt(msg, msgp);
-						char[] ax = SupportClass.ToCharArray(msg);
-						string st = new string(ax, msgp + 4, number);
+						string st = System.Text.Encoding.UTF8.GetString(SupportClass.ToByteArray(msg), msgp + 4, number);
 						
 						ErrorHandle eh = new ErrorHandle(errorCode, st);
 						message.Add(eh);
@@ -612,7 +609,7 @@ namespace de.dorsavel.cebra.socket
 				
 				case 'E': 
 					// An error counts as one item but takes 4 + i bytes, because its count is the
-					// text length.
+					// text's encoded byte length.
 					numOfItems++;
 					lengthBody += 4 + i;
 					break;
@@ -743,9 +740,9 @@ namespace de.dorsavel.cebra.socket
 			flush();
 			numOfItems++;
 			lengthHeader++;
-			lengthBody += i.name.Length;
+			lengthBody += SupportClass.ToByteArray(i.name).Length;
 			formatString.Add('C');
-			formatLength.Add(i.name.Length);
+			formatLength.Add(SupportClass.ToByteArray(i.name).Length);
 			message.Add(i);
 		}
 		
@@ -759,12 +756,12 @@ namespace de.dorsavel.cebra.socket
 		{
 			flush();
 			numOfItems++;
-			// The header keeps only the text length, and the 4 code bytes are added to the body
+			// The header keeps only the encoded text length, and the 4 code bytes are added to the body
 			// size on top.
-			lengthBody += i.errmsg.Length + 4;
+			lengthBody += SupportClass.ToByteArray(i.errmsg).Length + 4;
 			lengthHeader++;
 			formatString.Add('E');
-			formatLength.Add(i.errmsg.Length);
+			formatLength.Add(SupportClass.ToByteArray(i.errmsg).Length);
 			message.Add(i);
 		}
 		
@@ -835,6 +832,10 @@ namespace de.dorsavel.cebra.socket
 					
 					case 'X':
 						catItem((ControlSequence) item.oHandle);
+						break;
+					
+					case 'Y':
+						catItem((sbyte[]) item.oHandle);
 						break;
 					
 					case 'Z':  {
@@ -1147,7 +1148,7 @@ namespace de.dorsavel.cebra.socket
 				for (int i = 0; i < formatString.Count; i++)
 				{
 					length += (int) (System.Int32) formatLength[i];
-					type = (char) (System.Char) formatString[0];
+					type = (char) (System.Char) formatString[i];
 					System.Char tmpAux = ((System.Char) (type));
 					if (!(tmpAux == 'D' || tmpAux == 'F' || tmpAux == 'L' || tmpAux == 'I' || (tmpAux == 'S' || (tmpAux == 'B' || tmpAux == 'O'))))
 						throw new WrongResultTypeException();
@@ -1191,7 +1192,7 @@ namespace de.dorsavel.cebra.socket
 			for (int i = 0; i < formatString.Count; i++)
 			{
 				length += (int) (System.Int32) formatLength[i];
-				System.Char type = (char) (System.Char) formatString[0];
+				System.Char type = (char) (System.Char) formatString[i];
 				System.Char tmpAux = ((System.Char) (type));
 				if (tmpAux != 'I' && (tmpAux != 'S' && tmpAux != 'B'))
 					throw new WrongResultTypeException();
@@ -1276,7 +1277,7 @@ namespace de.dorsavel.cebra.socket
 			int length = 0;
 			for (int i = 0; i < formatString.Count; i++)
 			{
-				System.Char type = (char) (System.Char) formatString[0];
+				System.Char type = (char) (System.Char) formatString[i];
 				System.Char tmpAux = ((System.Char) type);
 				if (tmpAux != 'L' && (tmpAux != 'I' && (tmpAux != 'S' && tmpAux != 'B')))
 					throw new WrongResultTypeException();
@@ -1344,7 +1345,7 @@ namespace de.dorsavel.cebra.socket
 		{
 			System.Object[] erg = new System.Object[numOfItems];
 			for (int i = 0; i < numOfItems; i++)
-				erg[i] = message[i];
+				erg[i] = readItem(i).oHandle;
 			return erg;
 		}
 		
@@ -1368,7 +1369,7 @@ namespace de.dorsavel.cebra.socket
 			int length = 0;
 			for (int i = 0; i < formatString.Count; i++)
 			{
-				System.Char type = (char) (System.Char) formatString[0];
+				System.Char type = (char) (System.Char) formatString[i];
 				System.Char tmpAux = ((System.Char) type);
 				if (tmpAux != 'S' && tmpAux != 'B')
 					throw new WrongResultTypeException();

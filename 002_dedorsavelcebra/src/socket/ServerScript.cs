@@ -472,10 +472,21 @@ namespace de.dorsavel.cebra.socket {
         /// </summary>
         public override void Run()
         {
-            CebraMessage answerMsg = evaluateMethod();
-            if (answerMsg.HandshakeMessage)
-                server.send(answerMsg);
-            numberOfInstances--;
+            try
+            {
+                CebraMessage answerMsg = evaluateMethod();
+                if (answerMsg.HandshakeMessage)
+                    server.send(answerMsg);
+            }
+            catch (Exception e)
+            {
+                Cebra.println(e.ToString());
+                lf.logMessage(e.ToString());
+            }
+            finally
+            {
+                numberOfInstances--;
+            }
         }
     }
 }

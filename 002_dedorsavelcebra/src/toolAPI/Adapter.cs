@@ -228,9 +228,11 @@ namespace de.dorsavel.cebra.toolAPI
 		{
 			if (oTypedArray == null) return DBNull.Value;
 
-			// The column count comes from row 0 alone; an empty outer array throws
-			// IndexOutOfRangeException, and a row longer than row 0 overflows the result.
-			object[,] oArr = new object[oTypedArray.GetLength(0),oTypedArray[0].GetLength(0)];
+			// The column count is the length of the longest row; shorter rows leave their
+			// trailing cells null.
+			int iCols = 0;
+			foreach (T[] oRow in oTypedArray) if (oRow.Length > iCols) iCols = oRow.Length;
+			object[,] oArr = new object[oTypedArray.GetLength(0),iCols];
 			if (oTypedArray.GetType() == Type.GetType("System.Int64[][]"))
 			{
 				for (int i = oTypedArray.GetLowerBound(0); i <= oTypedArray.GetUpperBound(0); i++)

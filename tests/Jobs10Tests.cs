@@ -79,6 +79,7 @@ namespace Tests
             Assert.Equal(3, exp.BrowseCaseInsensitiveCalibrationElementInDevice("kc_*", dev).Length);
             Assert.Equal(new[] { "nEngine" }, exp.BrowseCaseInsensitiveMeasureElementInDevice("N*", dev).Select(e => e.GetName()));
             Assert.Equal("tCoolant", Assert.Single(exp.BrowseExperimentElement("t?oolant")).GetName());
+            Assert.Equal("KC_IdleSpeed", Assert.IsType<Asap2Characteristic>(exp.GetCalibrationElement("KC_IdleSpeed").GetAsap2Label()).GetName());
             Assert.IsType<TwoDTableCalibrationElement>(exp.GetExperimentElementForCaseInsensitiveLabel("kf_map"));
             Assert.IsType<MatrixMeasureElement>(exp.GetMeasureElementInDevice("mLambda", dev));
             Assert.Null(exp.GetCalibrationElement("mLambda"));

@@ -44,7 +44,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			// There is no try block here, unlike the other methods, so a failing remote call
 			// throws to the caller instead of returning null.
-			InstanceMethodCall call = this.createInstanceMethodCall("copy");
+			InstanceMethodCall call = this.createInstanceMethodCall("getAsap2Label");
 			this.call(call);
 			return Asap2Label.factory(this, call.ResultRemoteObject);
 		}

@@ -235,7 +235,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 				{
 					InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 					call(methodCall);
-					return methodCall.ResultDouble;
+					return methodCall.ResultInteger;
 				}
 				catch (Exception)
 				{

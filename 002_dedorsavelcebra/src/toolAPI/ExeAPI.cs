@@ -82,7 +82,8 @@ namespace de.dorsavel.cebra.toolAPI
 				}
 			}catch (Exception e) 
 			{
-				// Start failures are only logged; proz keeps its earlier value, which may be null.
+				// Start failures are only logged; proz is cleared so no earlier process is used.
+				proz = null;
 				Cebra.println("Exception in de.dorsavel.cebra.ExeAPI.Execute()"+e);
 			}
 		}

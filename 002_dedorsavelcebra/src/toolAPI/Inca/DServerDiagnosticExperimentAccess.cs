@@ -79,8 +79,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
         /// </summary>
         ~DServerDiagnosticExperimentAccess()
         {
-            // Only the factory reference is released. The adapter field holds the same object, so
-            // one final release frees it.
+            // Only the factory reference is released here.
             try
             {
                 //COM Cleanup
@@ -163,11 +162,10 @@ namespace de.dorsavel.cebra.toolAPI.Inca
                         _ODXDotNETSingletonFactory_ComType = temp_type;
                         _ODXDotNETSingletonFactory_ComTunneleddotNETInstance = temp;
 
-                        // The adapter fields are set to the factory object itself, so every
-                        // adapter call goes to the same COM object as the factory calls. The
-                        // object returned by the probe call is not kept.
-                        _IINCAVirtualDeviceToPollEngAdapter_ComType = _ODXDotNETSingletonFactory_ComType;
-                        _IINCAVirtualDeviceToPollEngAdapter_ComTunneleddotNETInstance = _ODXDotNETSingletonFactory_ComTunneleddotNETInstance;
+                        // The adapter fields are set to the object returned by the probe call,
+                        // so adapter calls go to the adapter and factory calls to the factory.
+                        _IINCAVirtualDeviceToPollEngAdapter_ComType = moep.GetType();
+                        _IINCAVirtualDeviceToPollEngAdapter_ComTunneleddotNETInstance = moep;
 
                         return true;
                     }
@@ -287,10 +285,9 @@ namespace de.dorsavel.cebra.toolAPI.Inca
             // instance of its own.
             try
             {
-                // If no singleton has been created yet, this throws and the exception is
-                // swallowed. The action is then silently not fired, and no connection attempt is
-                // made here.
-                _SingletonInstance.BeginFireNonBlockingAction(
+                // The singleton is created and connected here if needed. Remaining failures are
+                // swallowed.
+                GetSingletonConnectedInstance().BeginFireNonBlockingAction(
                     ActionID,
                     IsResultLoggingEnabled,
                     AbsoluteLogFilePathFileNamePrefix);
@@ -341,8 +338,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
                 //jetzt mit dem eigentlich Aufruf..
                 if (IsConnectedToCOMServer())
                 {
-                    // The factory fields are used here. After a successful connect they point to
-                    // the same object as the adapter fields.
+                    // The factory fields are used here.
                     return Convert.ToBoolean(_ODXDotNETSingletonFactory_ComType.InvokeMember(
                                                                                     "IsODXProjectLoaded",
                                                                                     BindingFlags.InvokeMethod,

@@ -171,7 +171,6 @@ public partial class Dispatcher
 		int n = ps.Count;
 		string[] kws = sel.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
 		string first = kws.Length > 0 ? kws[0] : sel, res = sig?.Result, x;
-		if (res == "T|IA") res = ps.Any(p => p is List<object>) ? "T" : "IA";
 		w.ApplyEffects(o, sel);
 
 		if (n == 0)

@@ -337,7 +337,7 @@ public partial class Dispatcher
 			case "setDiagnosticIfTiming:" when ps[0] is List<object>:
 				o.Props["CommParas"] = ps[0];
 				return Enc("T", true);
-			case "setCommParas:": return Enc("IA", o.Prop("CommParas") ?? o.Prop("DefaultCommParas"));   // int: read the parameters
+			case "getCommParas:": return Enc("IA", o.Prop("CommParas") ?? o.Prop("DefaultCommParas"));
 			case "setDefaultCommParas":
 				o.Props["CommParas"] = o.Prop("DefaultCommParas");
 				return Enc("T", true);

@@ -166,7 +166,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		{
 			try
 			{
-				InstanceMethodCall methodCall = newInstanceMethodCall("setCommParas:");
+				InstanceMethodCall methodCall = newInstanceMethodCall("getCommParas:");
 				methodCall.appendParameter(paramType);
 				call(methodCall);
 				int[] ears = methodCall.ResultIntegerArray;
@@ -188,7 +188,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			{
 				// Any failure is logged and turned into null, so callers never see an exception
 				// from this method.
-				logEntry(GetType().FullName + " setCommParas: " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " getCommParas: " + ((System.Exception) e) + "\n");
 				return null;
 			}
 		}

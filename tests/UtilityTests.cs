@@ -12,7 +12,7 @@ using Semaphore = de.dorsavel.multitasking.Semaphore;
 
 namespace Tests
 {
-    /// <summary> The utility folders of part 002. </summary>
+    /// <summary> The utility folders of dedorsavelcebra. </summary>
     public class UtilityTests
     {
         [Fact]

@@ -77,11 +77,11 @@ namespace de.dorsavel.cebra.socket
 			}
 			
 		}
-		private de.dorsavel.multitasking.Semaphore block_Renamed_Field;
+		private de.dorsavel.multitasking.Semaphore released;
 		
 		internal CebraMessage()
 		{
-			block_Renamed_Field = new Semaphore(false);
+			released = new Semaphore(false);
 			formatString = new System.Collections.ArrayList();
 			formatLength = new System.Collections.ArrayList();
 			message = new System.Collections.ArrayList();
@@ -362,7 +362,7 @@ namespace de.dorsavel.cebra.socket
 		/// <summary> blockiert die Funktion dieses Requests. Der Request wird mittels release entblockiert. </summary>
 		public void block()
 		{
-			block_Renamed_Field.Wait();
+			released.Wait();
 		}
 
 		/// <summary>
@@ -1404,7 +1404,7 @@ namespace de.dorsavel.cebra.socket
 		
 		public void release()
 		{
-			block_Renamed_Field.Put();
+			released.Put();
 		}
 		
 		/// <summary>

@@ -97,9 +97,9 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		string errmsg = "";
 		try
 		{
-			// Only this getter calls get_Renamed() before the remote call. Anything it throws is
+			// Only this getter calls get() before the remote call. Anything it throws is
 			// caught below like a failure of the call itself.
-			get_Renamed();
+			get();
 			de.dorsavel.cebra.socket.MethodCall mc = createInstanceMethodCall("getPhysValue");
 			call(mc);
 			string result = mc.ResultString;

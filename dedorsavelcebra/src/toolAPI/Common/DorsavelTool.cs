@@ -215,7 +215,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		/// otherwise null is returned. The non-short-circuit &amp; makes no difference here, since
 		/// both operands are plain bools.
 		/// </summary>
-		protected internal virtual Hashtable get_Renamed(Hashtable h, string name, bool creation)
+		protected internal virtual Hashtable get(Hashtable h, string name, bool creation)
 		{
 			Hashtable vHashtable = (Hashtable) h[name];
 			if (vHashtable == null & creation)

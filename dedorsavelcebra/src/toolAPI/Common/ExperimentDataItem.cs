@@ -69,7 +69,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
         }
 
 
-        protected internal virtual void get_Renamed()
+        protected internal virtual void get()
         {
             try
             {

@@ -36,8 +36,8 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				// Every getPhysValue reader calls get_Renamed first; GetImplValue does not.
-				get_Renamed();
+				// Every getPhysValue reader calls get first; GetImplValue does not.
+				get();
 				InstanceMethodCall imc = createInstanceMethodCall("getPhysValue");
 
 				call(imc);
@@ -58,7 +58,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall imc = createInstanceMethodCall("getPhysValue");
 
 				call(imc);
@@ -97,7 +97,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall imc = createInstanceMethodCall("getPhysValue");
 
 				call(imc);
@@ -138,7 +138,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall imc = createInstanceMethodCall("getPhysValue");
 
 				call(imc);
@@ -159,7 +159,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall imc = createInstanceMethodCall("getPhysValue");
 
 				call(imc);

@@ -86,7 +86,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 				// This call runs before every physical read. Its return is ignored, so only its
 				// side effects matter. An exception from it aborts the read, and the method
 				// returns null.
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				OrderedCollection v = new OrderedCollection(this, methodCall.ResultRemoteObject);
@@ -135,7 +135,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				OrderedCollection v = new OrderedCollection(this, methodCall.ResultRemoteObject);
@@ -195,7 +195,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				OrderedCollection v = new OrderedCollection(this, methodCall.ResultRemoteObject);
@@ -286,7 +286,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				OrderedCollection v = new OrderedCollection(this, methodCall.ResultRemoteObject);
@@ -332,7 +332,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				OrderedCollection v = new OrderedCollection(this, methodCall.ResultRemoteObject);

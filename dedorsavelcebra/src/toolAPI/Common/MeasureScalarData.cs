@@ -154,7 +154,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				// This call runs before every physical read. An exception from it is handled like
 				// a failed read.
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				return methodCall.ResultBoolean;
@@ -198,7 +198,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			string errorReason = "";
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				return methodCall.ResultString;
@@ -224,7 +224,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			string error = "";
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				return methodCall.ResultDouble;
@@ -260,7 +260,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			string error = "";
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				return methodCall.ResultFloat;
@@ -282,7 +282,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 		{
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getImplValue");
 				call(methodCall);
 				return methodCall.ResultDouble;
@@ -305,7 +305,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			string errorReason = "";
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				return methodCall.ResultInteger;
@@ -328,7 +328,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			string error = "";
 			try
 			{
-				get_Renamed();
+				get();
 				InstanceMethodCall methodCall = createInstanceMethodCall("getPhysValue");
 				call(methodCall);
 				// The value is tried as long first.
@@ -338,7 +338,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			{
 				try
 				{
-					// A type mismatch falls back to the int reader, which runs its own get_Renamed
+					// A type mismatch falls back to the int reader, which runs its own get
 					// call. That reader logs and throws on its own failure. Its exception is
 					// wrapped again here without another log entry.
 					return GetIntegerPhysValue();

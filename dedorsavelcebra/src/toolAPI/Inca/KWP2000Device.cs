@@ -374,12 +374,12 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		/// The whole int array goes over as one parameter, so its element order is the order the
 		/// remote method receives.
 		/// </summary>
-		private bool methodCallBoolean(string aMethodName, int[] value_Renamed)
+		private bool methodCallBoolean(string aMethodName, int[] value)
 		{
 			try
 			{
 				InstanceMethodCall methodCall = newInstanceMethodCall(aMethodName);
-				methodCall.appendParameter(value_Renamed);
+				methodCall.appendParameter(value);
 				call(methodCall);
 				return methodCall.ResultBoolean;
 			}
@@ -393,12 +393,12 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		/// This is the same pattern with a single int parameter: any exception is logged and yields
 		/// false.
 		/// </summary>
-		private bool methodCallBoolean(string aMethodName, int value_Renamed)
+		private bool methodCallBoolean(string aMethodName, int value)
 		{
 			try
 			{
 				InstanceMethodCall methodCall = newInstanceMethodCall(aMethodName);
-				methodCall.appendParameter(value_Renamed);
+				methodCall.appendParameter(value);
 				call(methodCall);
 				return methodCall.ResultBoolean;
 			}

@@ -21,12 +21,12 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			System.String str = "";
 			for (int i = 0; i < byteArray.Length; i++)
 			{
-				int value_Renamed = byteArray[i] & 0xFF;
-				if (value_Renamed < 0x10)
+				int value = byteArray[i] & 0xFF;
+				if (value < 0x10)
 				{
 					str += "0";
 				}
-				str += System.Convert.ToString(value_Renamed, 16) + " ";
+				str += System.Convert.ToString(value, 16) + " ";
 			}
 			return str.ToUpper();
 		}
@@ -41,12 +41,12 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			for (int i = 0; i < shortArray.Length; i++)
 			{
 				// Only the low byte is shown, so 0x1234 prints as "34".
-				int value_Renamed = shortArray[i] & 0xFF;
-				if (value_Renamed < 0x10)
+				int value = shortArray[i] & 0xFF;
+				if (value < 0x10)
 				{
 					str += "0";
 				}
-				str += System.Convert.ToString(value_Renamed, 16) + " ";
+				str += System.Convert.ToString(value, 16) + " ";
 			}
 			return str.ToUpper();
 		}
@@ -68,9 +68,9 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		/// <summary>
 		/// Masking undoes sign extension, so -1 becomes 255.
 		/// </summary>
-		public static short asShort(sbyte value_Renamed)
+		public static short asShort(sbyte value)
 		{
-			return (short) (value_Renamed & 0xFF);
+			return (short) (value & 0xFF);
 		}
 		
 		public static sbyte[] asUByte(short[] shortArray)
@@ -90,9 +90,9 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		/// <summary>
 		/// Keeps only the low byte; 200 is stored as -56 but holds the same bit pattern.
 		/// </summary>
-		public static sbyte asUByte(short value_Renamed)
+		public static sbyte asUByte(short value)
 		{
-			return (sbyte) (value_Renamed & 0xFF);
+			return (sbyte) (value & 0xFF);
 		}
 		
 		/// <summary>
@@ -122,7 +122,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			return tmpArrayOfShorts;
 		}
 		
-		public static short[] concatenate(short[] shortArray, short value_Renamed)
+		public static short[] concatenate(short[] shortArray, short value)
 		{
 			if (shortArray == null)
 			{
@@ -134,11 +134,11 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			{
 				tmpArrayOfShorts[i] = shortArray[i];
 			}
-			tmpArrayOfShorts[i] = value_Renamed;
+			tmpArrayOfShorts[i] = value;
 			return tmpArrayOfShorts;
 		}
 		
-		public static short[] concatenate(short value_Renamed, short[] shortArray)
+		public static short[] concatenate(short value, short[] shortArray)
 		{
 			if (shortArray == null)
 			{
@@ -146,7 +146,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			}
 			short[] tmpArrayOfShorts = new short[1 + shortArray.Length];
 			int i = 1;
-			tmpArrayOfShorts[0] = value_Renamed;
+			tmpArrayOfShorts[0] = value;
 			for (int j = 0; i < tmpArrayOfShorts.Length; i++, j++)
 			{
 				tmpArrayOfShorts[i] = shortArray[j];
@@ -158,32 +158,32 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		/// getByteN returns byte N counted from the least significant; for 0x12345678 byte 0 is
 		/// 0x78 and byte 3 is 0x12.
 		/// </summary>
-		public static sbyte getByte0(int value_Renamed)
+		public static sbyte getByte0(int value)
 		{
-			return (sbyte) (value_Renamed & 0xFF);
+			return (sbyte) (value & 0xFF);
 		}
-		public static sbyte getByte0(short value_Renamed)
+		public static sbyte getByte0(short value)
 		{
-			return (sbyte) (value_Renamed & 0xFF);
-		}
-		
-		public static sbyte getByte1(int value_Renamed)
-		{
-			return (sbyte) (value_Renamed >> 8 & 0xFF);
-		}
-		public static sbyte getByte1(short value_Renamed)
-		{
-			return (sbyte) (value_Renamed >> 8 & 0xFF);
+			return (sbyte) (value & 0xFF);
 		}
 		
-		public static sbyte getByte2(int value_Renamed)
+		public static sbyte getByte1(int value)
 		{
-			return (sbyte) (value_Renamed >> 16 & 0xFF);
+			return (sbyte) (value >> 8 & 0xFF);
+		}
+		public static sbyte getByte1(short value)
+		{
+			return (sbyte) (value >> 8 & 0xFF);
 		}
 		
-		public static sbyte getByte3(int value_Renamed)
+		public static sbyte getByte2(int value)
 		{
-			return (sbyte) (value_Renamed >> 24 & 0xFF);
+			return (sbyte) (value >> 16 & 0xFF);
+		}
+		
+		public static sbyte getByte3(int value)
+		{
+			return (sbyte) (value >> 24 & 0xFF);
 		}
 		
 		public static int getInteger(sbyte highByte, sbyte highMiddleByte, sbyte lowMiddleByte, sbyte lowByte)
@@ -289,29 +289,29 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		}
 		
 		// / <summary>array of shorts is represented as string: each number separated by whitespace</summary>
-		public static short[] hexStringAsShortArray(System.String string_Renamed)
+		public static short[] hexStringAsShortArray(System.String hexString)
 		{
-			if (string_Renamed == null)
+			if (hexString == null)
 			{
 				return null;
 			}
 			var tmpSplit = System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList(10));
-			int i = string_Renamed.Length;
+			int i = hexString.Length;
 			int j = - 1;
 			int k;
 			for (k = 0; k < i; k++)
 			{
 				// The last character also closes a token, so input without trailing whitespace
 				// still yields its final number.
-				if (System.Char.IsWhiteSpace(string_Renamed[k]) || k == i - 1)
+				if (System.Char.IsWhiteSpace(hexString[k]) || k == i - 1)
 				{
 					// A final character that is not whitespace belongs to the token.
-					int end = System.Char.IsWhiteSpace(string_Renamed[k]) ? k : k + 1;
+					int end = System.Char.IsWhiteSpace(hexString[k]) ? k : k + 1;
 					// Consecutive whitespace produces no empty tokens, because a token needs at
 					// least one character between separators.
 					if (end - j > 1)
 					{
-						tmpSplit.Add(string_Renamed.Substring(j + 1, end - (j + 1)));
+						tmpSplit.Add(hexString.Substring(j + 1, end - (j + 1)));
 					}
 					j = k;
 				}
@@ -340,22 +340,22 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 		/// Returns the bytes most significant first; bytes of 0x80 or more come back negative
 		/// because getByteN returns sbyte.
 		/// </summary>
-		public static short[] intAsArray(int value_Renamed)
+		public static short[] intAsArray(int value)
 		{
-			return new short[]{Misc.getByte3(value_Renamed), Misc.getByte2(value_Renamed), Misc.getByte1(value_Renamed), Misc.getByte0(value_Renamed)};
+			return new short[]{Misc.getByte3(value), Misc.getByte2(value), Misc.getByte1(value), Misc.getByte0(value)};
 		}
 		
-		public static short[] shortAsArray(int value_Renamed)
+		public static short[] shortAsArray(int value)
 		{
-			return new short[]{Misc.getByte1(value_Renamed), Misc.getByte0(value_Renamed)};
+			return new short[]{Misc.getByte1(value), Misc.getByte0(value)};
 		}
 		
 		/// <summary>
 		/// Returns the low three bytes most significant first; 0x123456 gives {0x12, 0x34, 0x56}.
 		/// </summary>
-		public static short[] threeByteAddress(int value_Renamed)
+		public static short[] threeByteAddress(int value)
 		{
-			return new short[]{Misc.getByte2(value_Renamed), Misc.getByte1(value_Renamed), Misc.getByte0(value_Renamed)};
+			return new short[]{Misc.getByte2(value), Misc.getByte1(value), Misc.getByte0(value)};
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace de.dorsavel.util
 		private System.Windows.Forms.Form stringPromptDlg;
 		private System.Windows.Forms.TextBox textField;
 		private System.String title;
-		private System.String value_Renamed;
+		private System.String value;
 		private System.Windows.Forms.Form parent;
 		private System.Windows.Forms.Button CancelButton
 		{
@@ -148,7 +148,7 @@ namespace de.dorsavel.util
 		{
 			get
 			{
-				return value_Renamed;
+				return value;
 			}
 			
 		}
@@ -168,7 +168,7 @@ namespace de.dorsavel.util
 			// Only Ok copies the text. Cancel leaves the value null, so prompt returns null.
 			if (event_sender == (System.Object) OkButton)
 			{
-				value_Renamed = TextField.Text;
+				value = TextField.Text;
 				close();
 			}
 			if (event_sender == (System.Object) CancelButton)
@@ -241,7 +241,7 @@ namespace de.dorsavel.util
 		{
 			StringPrompter prompter = new StringPrompter(title, def, parent);
 			prompter.open();
-			return prompter.value_Renamed;
+			return prompter.value;
 		}
 		public virtual void  windowActivated(System.Object event_sender, System.EventArgs e)
 		{

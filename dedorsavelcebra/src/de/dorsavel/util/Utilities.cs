@@ -8,7 +8,7 @@ namespace de.dorsavel.util
 	public class Utilities
 	{
 		private static System.String notInName;
-		private static System.Collections.Hashtable allPackages_Renamed_Field = null;
+		private static System.Collections.Hashtable allPackages = null;
 		public static  void  addToClassPath(System.String newPath)
 		{
 		}
@@ -16,12 +16,12 @@ namespace de.dorsavel.util
 		/// Every entry, including the last, is followed by the path separator, so two entries give
 		/// "a;b;" when PS is ";".
 		/// </summary>
-		public static System.String catPath(Set set_Renamed)
+		public static System.String catPath(Set paths)
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
-			for (int i = 0; i < set_Renamed.Count; i++)
+			for (int i = 0; i < paths.Count; i++)
 			{
-				sb.Append((System.String) set_Renamed[i]);
+				sb.Append((System.String) paths[i]);
 				sb.Append(Cebra.PS);
 			}
 			return sb.ToString();
@@ -175,12 +175,12 @@ namespace de.dorsavel.util
 		/// Insertion sort by ordinal comparison, O(n²). Equal strings go after existing ones, and
 		/// duplicates are kept.
 		/// </summary>
-		public static System.String[] sortStrings(System.Collections.IEnumerator enum_Renamed)
+		public static System.String[] sortStrings(System.Collections.IEnumerator strings)
 		{
 			System.Collections.ArrayList vec = System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList(10));
-			while (enum_Renamed.MoveNext())
+			while (strings.MoveNext())
 			{
-				System.String n = (System.String) enum_Renamed.Current;
+				System.String n = (System.String) strings.Current;
 				bool more = true;
 				int i = 0;
 				while (more)

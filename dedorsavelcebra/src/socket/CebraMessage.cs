@@ -163,10 +163,10 @@ namespace de.dorsavel.cebra.socket
 				zeiger--;
 				c = (char) formatString[zeiger];
 				zeigerL--;
-				hilf = (int) (System.Int32) formatLength[zeigerL];
+				hilf = (int) formatLength[zeigerL];
 				erg[part] = (sbyte) c;
 				convertIntToBytes(hilf, erg, part + 1);
-				switch (System.Char.ToUpper((System.Char) c))
+				switch (System.Char.ToUpper(c))
 				{
 					case 'A': 
 						
@@ -208,7 +208,7 @@ namespace de.dorsavel.cebra.socket
 						{
 							count--;
 							zeigerM--;
-							sbyte wert = (sbyte) (System.SByte) message[zeigerM];
+							sbyte wert = (sbyte) message[zeigerM];
 							
 							erg[count] = wert;
 						}
@@ -259,7 +259,7 @@ namespace de.dorsavel.cebra.socket
 						{
 							count -= 8;
 							zeigerM--;
-							double wert = (double) (System.Double) message[zeigerM];
+							double wert = (double) message[zeigerM];
 							convertDoubleToBytes(wert, erg, count);
 						}
 						break;
@@ -288,7 +288,7 @@ namespace de.dorsavel.cebra.socket
 						{
 							count = count - 4;
 							zeigerM--;
-							float wert = (float) (float) (System.Single) message[zeigerM];
+							float wert = (float) message[zeigerM];
 							convertFloatToBytes(wert, erg, count);
 						}
 						break;
@@ -299,7 +299,7 @@ namespace de.dorsavel.cebra.socket
 						{
 							count = count - 4;
 							zeigerM--;
-							int wert = (int) (System.Int32) message[zeigerM];
+							int wert = (int) message[zeigerM];
 							convertIntToBytes(wert, erg, count);
 						}
 						break;
@@ -310,7 +310,7 @@ namespace de.dorsavel.cebra.socket
 						{
 							count = count - 8;
 							zeigerM--;
-							long wert = (long) (System.Int64) message[zeigerM];
+							long wert = (long) message[zeigerM];
 							convertLongToBytes(wert, erg, count);
 						}
 						break;
@@ -323,7 +323,7 @@ namespace de.dorsavel.cebra.socket
 							
 							zeigerM--;
 							
-							short wert = (short) (System.Int16) message[zeigerM];
+							short wert = (short) message[zeigerM];
 							convertShortToBytes(wert, erg, count);
 						}
 						break;
@@ -376,8 +376,8 @@ namespace de.dorsavel.cebra.socket
 			int msgp = 0;
 			for (i = 0; i < lengthHeader; i++)
 			{
-				char type = (char) (System.Char) formatString[i];
-				int number = (int) (System.Int32) formatLength[i];
+				char type = (char) formatString[i];
+				int number = (int) formatLength[i];
 				switch (type)
 				{
 					
@@ -390,7 +390,7 @@ namespace de.dorsavel.cebra.socket
 						for (int j = 0; j < number; j++)
 						{
 							char hilf = stxpp[j];
-							message.Add((System.Char) hilf);
+							message.Add(hilf);
 						}
 						msgp += number;
 						break;
@@ -445,7 +445,7 @@ namespace de.dorsavel.cebra.socket
 							sbyte hilf = msg[msgp];
 							
 							msgp++;
-							message.Add((System.SByte) hilf);
+							message.Add(hilf);
 						}
 						break;
 					
@@ -474,8 +474,8 @@ namespace de.dorsavel.cebra.socket
 						checkBodyRange(msg, msgp, number, 8, 0);
 						for (int j = 0; j < number; j++)
 						{
-							double hilf = (double) (System.Double) convertBytesToDouble(msg, msgp);
-							message.Add((System.Double) hilf);
+							double hilf = (double) convertBytesToDouble(msg, msgp);
+							message.Add(hilf);
 							msgp += 8;
 						}
 						break;
@@ -484,8 +484,8 @@ namespace de.dorsavel.cebra.socket
 						checkBodyRange(msg, msgp, number, 4, 0);
 						for (int j = 0; j < number; j++)
 						{
-							float hilf = (float) (float) (System.Single) convertBytesToFloat(msg, msgp);
-							message.Add((System.Single) hilf);
+							float hilf = (float) convertBytesToFloat(msg, msgp);
+							message.Add(hilf);
 							msgp += 4;
 						}
 						break;
@@ -494,8 +494,8 @@ namespace de.dorsavel.cebra.socket
 						checkBodyRange(msg, msgp, number, 4, 0);
 						for (int j = 0; j < number; j++)
 						{
-							int hilf = (int) (System.Int32) convertBytesToInt(msg, msgp);
-							message.Add((System.Int32) hilf);
+							int hilf = (int) convertBytesToInt(msg, msgp);
+							message.Add(hilf);
 							msgp += 4;
 						}
 						break;
@@ -504,8 +504,8 @@ namespace de.dorsavel.cebra.socket
 						checkBodyRange(msg, msgp, number, 8, 0);
 						for (int j = 0; j < number; j++)
 						{
-							long hilf = (long) (System.Int64) convertBytesToLong(msg, msgp);
-							message.Add((System.Int64) hilf);
+							long hilf = (long) convertBytesToLong(msg, msgp);
+							message.Add(hilf);
 							msgp += 8;
 						}
 						break;
@@ -514,8 +514,8 @@ namespace de.dorsavel.cebra.socket
 						checkBodyRange(msg, msgp, number, 2, 0);
 						for (int j = 0; j < number; j++)
 						{
-							short hilf = (short) (System.Int16) convertBytesToShort(msg, msgp);
-							message.Add((System.Int16) hilf);
+							short hilf = (short) convertBytesToShort(msg, msgp);
+							message.Add(hilf);
 							msgp += 2;
 						}
 						break;
@@ -776,11 +776,11 @@ namespace de.dorsavel.cebra.socket
 				{
 					
 					case 'A':
-						catItem((char) (System.Char) item.oHandle);
+						catItem((char) item.oHandle);
 						break;
 					
 					case 'B': 
-						catItem((sbyte) (System.SByte) item.oHandle);
+						catItem((sbyte) item.oHandle);
 						break;
 					
 					case 'C': 
@@ -788,7 +788,7 @@ namespace de.dorsavel.cebra.socket
 						break;
 					
 					case 'D': 
-						catItem((double) (System.Double) item.oHandle);
+						catItem((double) item.oHandle);
 						break;
 					
 					case 'E': 
@@ -796,15 +796,15 @@ namespace de.dorsavel.cebra.socket
 						break;
 					
 					case 'F':
-						catItem((float) (float) (System.Single) item.oHandle);
+						catItem((float) item.oHandle);
 						break;
 					
 					case 'I':
-						catItem((int) (System.Int32) item.oHandle);
+						catItem((int) item.oHandle);
 						break;
 					
 					case 'L':
-						catItem((long) (System.Int64) item.oHandle);
+						catItem((long) item.oHandle);
 						break;
 
 					case 'O':  {
@@ -818,12 +818,11 @@ namespace de.dorsavel.cebra.socket
 						}
 					
 					case 'S':
-						int hilfsvar = System.Convert.ToInt32(item.oHandle);
-						catItem((short) hilfsvar);
+						catItem((short) System.Convert.ToInt32(item.oHandle));
 						break;
 					
 					case 'T':
-						catItem((bool) (System.Boolean) item.oHandle);
+						catItem((bool) item.oHandle);
 						break;
 					
 					case 'V':
@@ -1098,9 +1097,9 @@ namespace de.dorsavel.cebra.socket
 		{
 			if (lengthHeader == 0)
 				return new bool[0];
-			if ((char) (System.Char) formatString[0] != 'T')
+			if ((char) formatString[0] != 'T')
 				throw new WrongResultTypeException();
-			int length = (int) (System.Int32) formatLength[0];
+			int length = (int) formatLength[0];
 			bool[] erg = new bool[length];
 			for (int i = 0; i < length; i++)
 				erg[i] = (bool) message[i];
@@ -1111,11 +1110,11 @@ namespace de.dorsavel.cebra.socket
 		{
 			if (lengthHeader == 0)
 				return new sbyte[0];
-			if ((char) (System.Char) formatString[0] == 'Y')
+			if ((char) formatString[0] == 'Y')
 				throw new WrongResultTypeException();
-			if ((char) (System.Char) formatString[0] != 'B')
+			if ((char) formatString[0] != 'B')
 				throw new WrongResultTypeException();
-			int length = (int) (System.Int32) formatLength[0];
+			int length = (int) formatLength[0];
 			sbyte[] erg = new sbyte[length];
 			for (int i = 0; i < length; i++)
 				erg[i] = System.Convert.ToSByte((System.ValueType) message[i]);
@@ -1126,12 +1125,12 @@ namespace de.dorsavel.cebra.socket
 		{
 			if (lengthHeader == 0)
 				return new char[0];
-			if ((char) (System.Char) formatString[0] != 'A')
+			if ((char) formatString[0] != 'A')
 				throw new WrongResultTypeException();
-			int length = (int) (System.Int32) formatLength[0];
+			int length = (int) formatLength[0];
 			char[] erg = new char[length];
 			for (int i = 0; i < length; i++)
-				erg[i] = (char) (System.Char) message[i];
+				erg[i] = (char) message[i];
 			return erg;
 		}
 		
@@ -1147,10 +1146,9 @@ namespace de.dorsavel.cebra.socket
 				int length = 0;
 				for (int i = 0; i < formatString.Count; i++)
 				{
-					length += (int) (System.Int32) formatLength[i];
-					type = (char) (System.Char) formatString[i];
-					System.Char tmpAux = ((System.Char) (type));
-					if (!(tmpAux == 'D' || tmpAux == 'F' || tmpAux == 'L' || tmpAux == 'I' || (tmpAux == 'S' || (tmpAux == 'B' || tmpAux == 'O'))))
+					length += (int) formatLength[i];
+					type = (char) formatString[i];
+					if (!(type == 'D' || type == 'F' || type == 'L' || type == 'I' || (type == 'S' || (type == 'B' || type == 'O'))))
 						throw new WrongResultTypeException();
 				}
 				erg = new double[length];
@@ -1172,7 +1170,7 @@ namespace de.dorsavel.cebra.socket
 				
 				if (lengthHeader == 0)
 					return new float[0];
-				int length = (int) (System.Int32) formatLength[0];
+				int length = (int) formatLength[0];
 				erg = new float[length];
 				for (int i = 0; i < length; i++)
 					erg[i] = System.Convert.ToSingle(message[i]);
@@ -1191,10 +1189,9 @@ namespace de.dorsavel.cebra.socket
 			int length = 0;
 			for (int i = 0; i < formatString.Count; i++)
 			{
-				length += (int) (System.Int32) formatLength[i];
-				System.Char type = (char) (System.Char) formatString[i];
-				System.Char tmpAux = ((System.Char) (type));
-				if (tmpAux != 'I' && (tmpAux != 'S' && tmpAux != 'B'))
+				length += (int) formatLength[i];
+				System.Char type = (char) formatString[i];
+				if (type != 'I' && (type != 'S' && type != 'B'))
 					throw new WrongResultTypeException();
 			}
 			int[] erg = new int[length];
@@ -1223,23 +1220,22 @@ namespace de.dorsavel.cebra.socket
 			int fp = 0; // Umwandlung Vektorpositionen
 			int vor = 0; // Anzahl an void-Positionen vor dieser in Beschreibung
 
-			char type = (char) (System.Char) 'V';
+			char type = 'V';
             int length = 0;
 			while (hp <= position)
 			{
-				type = (char) (System.Char) formatString[fp];
-				length = (int) (System.Int32) formatLength[fp];
+				type = (char) formatString[fp];
+				length = (int) formatLength[fp];
 				fp++;
-				System.Char tmpAux = ((System.Char) type);
 				// Single-entry types count as one item whatever their stored length.
-				if (tmpAux == 'C' || tmpAux == 'E' || tmpAux == 'Y' || tmpAux == 'Z')
+				if (type == 'C' || type == 'E' || type == 'Y' || type == 'Z')
 					hp++;
-				else if (tmpAux == 'V')
+				else if (type == 'V')
 				{
 					vor += length;
 					hp += length;
 				}
-				else if (tmpAux == 'A' || tmpAux == 'B' || tmpAux == 'D' || tmpAux == 'F' || tmpAux == 'I' || tmpAux == 'L' || tmpAux == 'O' || tmpAux == 'R' || tmpAux == 'S' || tmpAux == 'T' || tmpAux == 'X')
+				else if (type == 'A' || type == 'B' || type == 'D' || type == 'F' || type == 'I' || type == 'L' || type == 'O' || type == 'R' || type == 'S' || type == 'T' || type == 'X')
 					hp += length;
 			}
 			
@@ -1261,9 +1257,9 @@ namespace de.dorsavel.cebra.socket
 		{
 			if (lengthHeader == 0)
 				return new System.Object[0];
-			if ((char) (System.Char) formatString[0] != 'O')
+			if ((char) formatString[0] != 'O')
 				throw new WrongResultTypeException();
-			int length = (int) (System.Int32) formatLength[0];
+			int length = (int) formatLength[0];
 			System.Object[] erg = new System.Object[length];
 			for (int i = 0; i < length; i++)
 				erg[i] = message[i];
@@ -1277,11 +1273,10 @@ namespace de.dorsavel.cebra.socket
 			int length = 0;
 			for (int i = 0; i < formatString.Count; i++)
 			{
-				System.Char type = (char) (System.Char) formatString[i];
-				System.Char tmpAux = ((System.Char) type);
-				if (tmpAux != 'L' && (tmpAux != 'I' && (tmpAux != 'S' && tmpAux != 'B')))
+				System.Char type = (char) formatString[i];
+				if (type != 'L' && (type != 'I' && (type != 'S' && type != 'B')))
 					throw new WrongResultTypeException();
-				length += (int) (System.Int32) formatLength[i];
+				length += (int) formatLength[i];
 			}
 			long[] erg = new long[length];
 			for (int i = 0; i < length; i++)
@@ -1302,15 +1297,14 @@ namespace de.dorsavel.cebra.socket
 				return null;
 			ItemHandle hilf = new ItemHandle();
 			hilf.type = elementType;
-			System.Char tmpAux = ((System.Char) elementType);
-			if (tmpAux == 'C' || tmpAux == 'E' || tmpAux == 'M' || tmpAux == 'X' || tmpAux == 'Y' || tmpAux == 'Z')
+			if (elementType == 'C' || elementType == 'E' || elementType == 'M' || elementType == 'X' || elementType == 'Y' || elementType == 'Z')
 			{
 				hilf.oHandle = message[currentMessage];
 				currentMessage++;
 				currentItem++;
 				currentAnzahl = 0;
 			}
-			else if (tmpAux == 'A' || tmpAux == 'B' || tmpAux == 'D' || tmpAux == 'F' || tmpAux == 'I' || tmpAux == 'L' || tmpAux == 'O' || tmpAux == 'R' || tmpAux == 'S' || tmpAux == 'T')
+			else if (elementType == 'A' || elementType == 'B' || elementType == 'D' || elementType == 'F' || elementType == 'I' || elementType == 'L' || elementType == 'O' || elementType == 'R' || elementType == 'S' || elementType == 'T')
 			{
 				hilf.oHandle = message[currentMessage];
 				currentMessage++;
@@ -1321,7 +1315,7 @@ namespace de.dorsavel.cebra.socket
 					currentAnzahl = 0;
 				}
 			}
-			else if (tmpAux == 'V')
+			else if (elementType == 'V')
 			{
 				hilf.oHandle = null;
 				currentAnzahl++;
@@ -1335,8 +1329,8 @@ namespace de.dorsavel.cebra.socket
 			// can see them.
 			if (currentItem < lengthHeader)
 			{
-				elementAnzahl = (int) (System.Int32) formatLength[currentItem];
-				elementType = (char) (System.Char) formatString[currentItem];
+				elementAnzahl = (int) formatLength[currentItem];
+				elementType = (char) formatString[currentItem];
 			}
 			return hilf;
 		}
@@ -1353,9 +1347,9 @@ namespace de.dorsavel.cebra.socket
 		{
 			if (lengthHeader == 0)
 				return new Identifiable[0];
-			if ((char) (System.Char) formatString[0] != 'R')
+			if ((char) formatString[0] != 'R')
 				throw new WrongResultTypeException();
-			int length = (int) (System.Int32) formatLength[0];
+			int length = (int) formatLength[0];
 			Identifiable[] erg = new Identifiable[length];
 			for (int i = 0; i < length; i++)
 				erg[i] = (Identifiable) message[i];
@@ -1369,11 +1363,10 @@ namespace de.dorsavel.cebra.socket
 			int length = 0;
 			for (int i = 0; i < formatString.Count; i++)
 			{
-				System.Char type = (char) (System.Char) formatString[i];
-				System.Char tmpAux = ((System.Char) type);
-				if (tmpAux != 'S' && tmpAux != 'B')
+				System.Char type = (char) formatString[i];
+				if (type != 'S' && type != 'B')
 					throw new WrongResultTypeException();
-				length += (int) (System.Int32) formatLength[i];
+				length += (int) formatLength[i];
 			}
 			short[] erg = new short[length];
 			for (int i = 0; i < length; i++)
@@ -1391,7 +1384,7 @@ namespace de.dorsavel.cebra.socket
 			reset();
 			while (readNext() != null)
 			{
-				if ((char) (System.Char) formatString[i] != 'Z')
+				if ((char) formatString[i] != 'Z')
 					throw new WrongResultTypeException();
 				vector.Add(message[i]);
 				i++;
@@ -1417,8 +1410,8 @@ namespace de.dorsavel.cebra.socket
 			currentAnzahl = 0;
 			if (!(formatLength.Count == 0))
 			{
-				elementAnzahl = (int) (System.Int32) formatLength[currentItem];
-				elementType = (char) (System.Char) formatString[currentItem];
+				elementAnzahl = (int) formatLength[currentItem];
+				elementType = (char) formatString[currentItem];
 				return true;
 			}
 			else
@@ -1465,8 +1458,8 @@ namespace de.dorsavel.cebra.socket
 			int zeigerM = 0;
 			for (zeiger = 0; zeiger < lengthHeader; zeiger++)
 			{
-				cl = (char) (System.Char) formatString[zeiger];
-				hilfl = (int) (System.Int32) formatLength[zeiger];
+				cl = (char) formatString[zeiger];
+				hilfl = (int) formatLength[zeiger];
 				switch (cl)
 				{
 					
@@ -1475,7 +1468,7 @@ namespace de.dorsavel.cebra.socket
 						i = 0;
 						for (; i < hilfl; i++)
 						{
-							char charAux = ((char) (System.Char) message[zeigerM]);
+							char charAux = ((char) message[zeigerM]);
 							zeigerM++;
 							str = str + charAux + " ";
 						}
@@ -1573,7 +1566,7 @@ namespace de.dorsavel.cebra.socket
 						i = 0;
 						for (; i < hilfl; i++)
 						{
-							int intAux = ((int) (System.Int32) message[zeigerM]);
+							int intAux = ((int) message[zeigerM]);
 							zeigerM++;
 							str = str + intAux + " ";
 						}
@@ -1584,7 +1577,7 @@ namespace de.dorsavel.cebra.socket
 						i = 0;
 						for (; i < hilfl; i++)
 						{
-							long ll = ((long) (System.Int64) message[zeigerM]);
+							long ll = ((long) message[zeigerM]);
 							zeigerM++;
 							str = str + ll + " ";
 						}
@@ -1595,7 +1588,7 @@ namespace de.dorsavel.cebra.socket
 						i = 0;
 						for (; i < hilfl; i++)
 						{
-							short si = ((short) (System.Int16) message[zeigerM]);
+							short si = ((short) message[zeigerM]);
 							zeigerM++;
 							str = str + si + " ";
 						}

@@ -265,8 +265,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			}
 			catch (System.Exception ex)
 			{
-				System.String dum = "GetApplicationDataPath() failed: " + ex;
-				logEntry(dum);
+				logEntry("GetApplicationDataPath() failed: " + ex);
 			}
 			
 			return null;
@@ -282,8 +281,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			}
 			catch (System.Exception ex)
 			{
-				System.String dum = "GetApplicationLanguage() failed: " + ex;
-				logEntry(dum);
+				logEntry("GetApplicationLanguage() failed: " + ex);
 			}
 			
 			return null;
@@ -299,8 +297,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			}
 			catch (System.Exception ex)
 			{
-				System.String dum = "GetApplicationProgramPath() failed: " + ex;
-				logEntry(dum);
+				logEntry("GetApplicationProgramPath() failed: " + ex);
 			}
 			
 			return null;
@@ -316,8 +313,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			}
 			catch (System.Exception ex)
 			{
-				System.String dum = "GetApplicationSharedPath() failed: " + ex;
-				logEntry(dum);
+				logEntry("GetApplicationSharedPath() failed: " + ex);
 			}
 			
 			return null;
@@ -377,8 +373,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			}
 			catch (System.Exception ex)
 			{
-				System.String dum = "GetDORSAVELLogFilePath() failed: " + ex;
-				logEntry(dum);
+				logEntry("GetDORSAVELLogFilePath() failed: " + ex);
 			}
 			
 			return null;
@@ -394,8 +389,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			}
 			catch (System.Exception ex)
 			{
-				System.String dum = "GetDORSAVELManualPath() failed: " + ex;
-				logEntry(dum);
+				logEntry("GetDORSAVELManualPath() failed: " + ex);
 			}
 			
 			return null;
@@ -411,8 +405,7 @@ namespace de.dorsavel.cebra.toolAPI.Common
 			}
 			catch (System.Exception ex)
 			{
-				System.String dum = "GetDORSAVELTempPath() failed: " + ex;
-				logEntry(dum);
+				logEntry("GetDORSAVELTempPath() failed: " + ex);
 			}
 			
 			return null;

@@ -148,7 +148,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
                     // work with a typecast as Interface "_dispatch" inherits from IDispatch. So query of interface "_dispatch" succeeds but implementation is blank
                     System.Type temp_type = temp.GetType();
                     // test access
-                    Object moep = temp_type.InvokeMember(
+                    Object adapter = temp_type.InvokeMember(
                                                 "GetINCAVrDevToPollEngAdapterSingleton",
                                                 BindingFlags.InvokeMethod,
                                                 null,
@@ -157,15 +157,15 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 
                     // A connection counts only if the probe call returns a non-null object. A
                     // loaded component that cannot answer the probe is treated as not connected.
-                    if (moep != null)
+                    if (adapter != null)
                     {
                         _ODXDotNETSingletonFactory_ComType = temp_type;
                         _ODXDotNETSingletonFactory_ComTunneleddotNETInstance = temp;
 
                         // The adapter fields are set to the object returned by the probe call,
                         // so adapter calls go to the adapter and factory calls to the factory.
-                        _IINCAVirtualDeviceToPollEngAdapter_ComType = moep.GetType();
-                        _IINCAVirtualDeviceToPollEngAdapter_ComTunneleddotNETInstance = moep;
+                        _IINCAVirtualDeviceToPollEngAdapter_ComType = adapter.GetType();
+                        _IINCAVirtualDeviceToPollEngAdapter_ComTunneleddotNETInstance = adapter;
 
                         return true;
                     }

@@ -169,20 +169,20 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 				InstanceMethodCall methodCall = newInstanceMethodCall("getCommParas:");
 				methodCall.appendParameter(paramType);
 				call(methodCall);
-				int[] ears = methodCall.ResultIntegerArray;
+				int[] commParas = methodCall.ResultIntegerArray;
 				
 				// Only a reply of exactly six values is returned. A null reply, a reply of any
 				// other length, or an exception all give null. Indices 0 to 5 hold p1Max, p2Min,
 				// p2Max, p3Min, p3Max and p4Min.
-				if (ears == null)
+				if (commParas == null)
 				{
 					return null;
 				}
-				if (ears.Length != 6)
+				if (commParas.Length != 6)
 				{
 					return null;
 				}
-				return ears;
+				return commParas;
 			}
 			catch (System.Exception e)
 			{

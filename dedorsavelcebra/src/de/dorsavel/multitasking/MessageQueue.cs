@@ -17,19 +17,19 @@ namespace de.dorsavel.multitasking
 		{
 			get
 			{
-				int eee = 0;
+				int next = 0;
 				// Waiting happens before taking the lock, so a blocked reader never holds the
 				// queue while writers try to fill it.
 				readBlock.Wait();
 				lock (this)
 				{
-					eee = messages[indexRead];
+					next = messages[indexRead];
 					indexRead++;
 					if (indexRead == maxAnzahl)
 						indexRead = 0;
 				}
 				writeBlock.Put();
-				return eee;
+				return next;
 			}
 			
 		}

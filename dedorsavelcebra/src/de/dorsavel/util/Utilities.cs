@@ -128,11 +128,11 @@ namespace de.dorsavel.util
 			points.Add(str.Length);
 			
 			System.String[] strArray = new System.String[points.Count - 1];
-			lastpoint = (System.Int32) ((System.Int32) points[0]);
+			lastpoint = (int) points[0];
 			
 			for (int i = 1; i < points.Count; i++)
 			{
-				n = (System.Int32) ((System.Int32) points[i]);
+				n = (int) points[i];
 				System.String s = str.Substring(lastpoint, (n) - (lastpoint));
 				lastpoint = n + 1;
 				strArray[i - 1] = s;

@@ -8,16 +8,16 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Job J21 (issue 14): the two socket calls of the ODX extensions against the stand-in, whose
+    /// The two socket calls of the ODX extensions against the stand-in, whose
     /// experiment holds the two strings of getOpenLogicalLinks; then the engineering key refusal and
     /// the COM-only entry points, which run here without Windows COM and so end in their own error
     /// answers. No test makes an engineering key.
     /// </summary>
-    public class Jobs14Tests : IClassFixture<ToolFixture>
+    public class OdxExtensionTests : IClassFixture<ToolFixture>
     {
         readonly Inca inca;
 
-        public Jobs14Tests(ToolFixture fixture)
+        public OdxExtensionTests(ToolFixture fixture)
         {
             inca = fixture.Inca;
         }
@@ -28,7 +28,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J21_OpenLogicalLinksAndOdxSnapshotOfTheOpenedExperiment()
+        public void OpenLogicalLinksAndOdxSnapshotOfTheOpenedExperiment()
         {
             IncaOnlineExperiment exp = Experiment();
 

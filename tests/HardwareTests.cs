@@ -5,14 +5,14 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Job J10 (hardware configuration: descriptions, systems, devices, sub-devices, project
+    /// The hardware configuration (descriptions, systems, devices, sub-devices, project
     /// assignment) through the public API against the stand-in, and the local rules it rests on.
     /// </summary>
-    public class Jobs9Tests : IClassFixture<ToolFixture>
+    public class HardwareTests : IClassFixture<ToolFixture>
     {
         readonly Inca inca;
 
-        public Jobs9Tests(ToolFixture fixture)
+        public HardwareTests(ToolFixture fixture)
         {
             inca = fixture.Inca;
         }
@@ -28,7 +28,7 @@ namespace Tests
             (HardwareConfiguration)inca.GetCurrentDataBase().GetActiveHardwareConfiguration().Copy(name);
 
         [Fact]
-        public void J10_BrowseDescriptionsBuildAssignAndRemoveHardware()
+        public void BrowseDescriptionsBuildAssignAndRemoveHardware()
         {
             // the catalogue of descriptions
             Assert.Equal(new[] { "ModuleRack", "Diagnostics" }, Names(inca.GetAllSystemDescriptions()));

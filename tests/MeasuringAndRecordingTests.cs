@@ -8,14 +8,14 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs J15 (measuring, RCI2 fast access), J16 (the recorder) and J17 (online experiment
-    /// control) on the opened experiment of the stand-in, and the local rules they rest on.
+    /// Measuring, RCI2 fast access, the recorder and online experiment
+    /// control on the opened experiment of the stand-in, and the local rules they rest on.
     /// </summary>
-    public class Jobs11Tests : IClassFixture<ToolFixture>
+    public class MeasuringAndRecordingTests : IClassFixture<ToolFixture>
     {
         private readonly Inca inca;
 
-        public Jobs11Tests(ToolFixture fixture)
+        public MeasuringAndRecordingTests(ToolFixture fixture)
         {
             inca = fixture.Inca;
         }
@@ -26,7 +26,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J15MeasuresScalarsArraysAndMatricesByLabel()
+        public void MeasuresScalarsArraysAndMatricesByLabel()
         {
             IncaOnlineExperiment x = Experiment();
             ExperimentDevice dev = x.GetDevice("EmuProbe:1");
@@ -57,7 +57,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J16RecordsWithTheFileHeaderAndTriggerSettings()
+        public void RecordsWithTheFileHeaderAndTriggerSettings()
         {
             IncaOnlineExperiment x = Experiment();
             Assert.Contains("MDF4", x.GetRecordingFileFormats());
@@ -88,7 +88,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J17ControlsWorkingDataScenariosNamesSolversAndTheLock()
+        public void ControlsWorkingDataScenariosNamesSolversAndTheLock()
         {
             IncaOnlineExperiment x = Experiment();
             ExperimentDevice dev = x.GetDevice("EmuProbe:1");

@@ -8,13 +8,13 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary> Jobs J11-J14 against the stand-in; each test has its own items. </summary>
-    public class Jobs10Tests : IClassFixture<ToolFixture>
+    /// <summary> Experiments, their elements and devices, and calibration values against the stand-in; each test has its own items. </summary>
+    public class ExperimentTests : IClassFixture<ToolFixture>
     {
         readonly Inca inca;
         readonly Experiment exp;
 
-        public Jobs10Tests(ToolFixture fixture)
+        public ExperimentTests(ToolFixture fixture)
         {
             inca = fixture.Inca;
             exp = inca.GetOpenedExperiment();
@@ -23,7 +23,7 @@ namespace Tests
         T Value<T>(string label) where T : class => Assert.IsType<T>(exp.GetCalibrationValue(label));
 
         [Fact]
-        public void J11_OpenExperimentUseItsViewAndWriteADcmFile()
+        public void OpenExperimentUseItsViewAndWriteADcmFile()
         {
             var env = Assert.IsType<ExperimentEnvironment>(inca.GetCurrentDataBase().GetItemInFolder("Workspace_Exp", "Projects"));
             IncaExperimentView view = env.OpenExperiment();
@@ -65,7 +65,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J12_BrowseElementsAndDevices()
+        public void BrowseElementsAndDevices()
         {
             ExperimentDevice dev = exp.GetDevice("EmuProbe:1");
             Assert.IsType<WorkbaseDevice>(dev);
@@ -106,7 +106,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J13_ScalarValuesAreReadBackInTheTypeWritten()
+        public void ScalarValuesAreReadBackInTheTypeWritten()
         {
             var idle = Value<CalibrationScalarData>("KC_IdleSpeed");
             Assert.True(idle.SetDoublePhysValue(812.5));
@@ -154,7 +154,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J14_AMapAndItsAxesAreReadBackElementByElement()
+        public void AMapAndItsAxesAreReadBackElementByElement()
         {
             var map = Value<CalibrationTwoDTableData>("KF_Map");
             CalibrationMatrixData values = map.GetValue();

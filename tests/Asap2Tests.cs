@@ -9,14 +9,14 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs J08 (ASAP2 project: data sets, folders, workbases, key-variable lists) and J09 (ASAP2
-    /// module: labels, functions, groups, compu methods) against the stand-in tool.
+    /// The ASAP2 project (data sets, folders, workbases, key-variable lists) and the ASAP2 module
+    /// (labels, functions, groups, compu methods) against the stand-in tool.
     /// </summary>
-    public class Jobs8Tests : IClassFixture<ToolFixture>
+    public class Asap2Tests : IClassFixture<ToolFixture>
     {
         private readonly Inca inca;
 
-        public Jobs8Tests(ToolFixture fixture)
+        public Asap2Tests(ToolFixture fixture)
         {
             inca = fixture.Inca;
         }
@@ -32,7 +32,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J08_ProjectDataSetsFoldersAndKeyVariableLists()
+        public void ProjectDataSetsFoldersAndKeyVariableLists()
         {
             Asap2Project prj = Project();
             Assert.Equal("Engine_Module", prj.Asap2Module().GetName());
@@ -104,7 +104,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J09_ModuleLabelsFunctionsGroupsAndCompuMethods()
+        public void ModuleLabelsFunctionsGroupsAndCompuMethods()
         {
             Asap2Module mod = Project().Asap2Module();
             Assert.Equal("Engine_Module", inca.GetOpenedExperiment().GetDevice("EmuProbe:1").GetASAP2Module().GetName());

@@ -7,24 +7,24 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Job J22 (the calibration data manager) against the stand-in, whose toolbox keeps its source,
+    /// The calibration data manager against the stand-in, whose toolbox keeps its source,
     /// destinations, label list and result settings and counts a run from them; then the local rules
-    /// the job rests on: failure defaults, the COM label lists, DorsavelPackage's COM name helpers.
+    /// it rests on: failure defaults, the COM label lists, DorsavelPackage's COM name helpers.
     /// </summary>
-    public class Jobs15Tests : IClassFixture<ToolFixture>
+    public class CdmToolboxTests : IClassFixture<ToolFixture>
     {
         const string Source = @"\Projects\Engine\Engine_DS", Reference = @"\Projects\Engine\Engine_DS_Ref";
 
         readonly Inca inca;
 
-        public Jobs15Tests(ToolFixture fixture) { inca = fixture.Inca; }
+        public CdmToolboxTests(ToolFixture fixture) { inca = fixture.Inca; }
 
         /// <summary> Differences, new labels, missing labels, warnings, errors of the last run. </summary>
         static int[] Counters(DorsavelCDMToolbox t) =>
             new[] { t.GetNumberOfDiffLabels(), t.GetNumberOfNewLabels(), t.GetNumberOfMissingLabels(), t.GetNumberOfWarnings(), t.GetNumberOfErrors() };
 
         [Fact]
-        public void J22_CdmToolboxComparesCopiesAndListsItsLabelList()
+        public void CdmToolboxComparesCopiesAndListsItsLabelList()
         {
             DorsavelCDMToolbox t = inca.GetCDMToolbox();
             Assert.True(t.RemoveAllLabelsFromList());

@@ -5,15 +5,15 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Job J18 (issue 12) against the stand-in tool: memory pages, workbase, flashing, memory access
+    /// Against the stand-in tool: memory pages, workbase, flashing, memory access
     /// and quick-start of a WorkbaseDevice of the opened experiment; then the local rules of these
     /// calls. The device "EcuPages:1" of the seed holds its first data range as ints.
     /// </summary>
-    public class Jobs12Tests : IClassFixture<ToolFixture>
+    public class WorkbaseDeviceTests : IClassFixture<ToolFixture>
     {
         readonly Inca inca;
 
-        public Jobs12Tests(ToolFixture fixture)
+        public WorkbaseDeviceTests(ToolFixture fixture)
         {
             inca = fixture.Inca;
         }
@@ -24,7 +24,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J18_PagesWorkbaseFlashingMemoryAndQuickStartOfAWorkbaseDevice()
+        public void PagesWorkbaseFlashingMemoryAndQuickStartOfAWorkbaseDevice()
         {
             IncaOnlineExperiment exp = (IncaOnlineExperiment)inca.GetOpenedExperiment();
             Assert.Null(exp.GetDevice("NoSuchDevice:1"));

@@ -7,15 +7,15 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs J19 (KWP2000 services) and J20 (CARB/OBD modes) against the stand-in, whose ECUs answer
+    /// KWP2000 services and CARB/OBD modes against the stand-in, whose ECUs answer
     /// SID + 0x40, the request's identifier and the seeded data, or 7F SID 11/31; then the local rules
-    /// these jobs rest on: request bytes, local refusals, response decoding, mode 8 padding.
+    /// these rest on: request bytes, local refusals, response decoding, mode 8 padding.
     /// </summary>
-    public class Jobs13Tests : IClassFixture<ToolFixture>
+    public class DiagnosticDeviceTests : IClassFixture<ToolFixture>
     {
         readonly Inca inca;
 
-        public Jobs13Tests(ToolFixture fixture) { inca = fixture.Inca; }
+        public DiagnosticDeviceTests(ToolFixture fixture) { inca = fixture.Inca; }
 
         static short[] H(string hex) => Misc.hexStringAsShortArray(hex);
 
@@ -44,7 +44,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J19_Kwp2000DeviceRunsItsServicesAgainstTheEcu()
+        public void Kwp2000DeviceRunsItsServicesAgainstTheEcu()
         {
             Assert.Null(Experiment().GetDevice("KWP2000:9"));
             var k = Kwp();
@@ -135,7 +135,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J20_CarbDeviceAnswersEachModeOncePerEcu()
+        public void CarbDeviceAnswersEachModeOncePerEcu()
         {
             var c = Carb();
             Assert.True(c.initDirectDiagnosticAccess());

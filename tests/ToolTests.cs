@@ -13,14 +13,14 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs J01 (version, seed, walkback control), J02 (settings, modes, locks, paths), J03 (monitor,
-    /// menu buttons, message boxes, views) and J04 (licences) against the stand-in tool.
+    /// Version, seed, walkback control; settings, modes, locks, paths; monitor, menu buttons,
+    /// message boxes, views; and licences against the stand-in tool.
     /// </summary>
-    public class Jobs6Tests : IClassFixture<ToolFixture>
+    public class ToolTests : IClassFixture<ToolFixture>
     {
         readonly Inca inca;
 
-        public Jobs6Tests(ToolFixture fixture)
+        public ToolTests(ToolFixture fixture)
         {
             inca = fixture.Inca;
         }
@@ -35,7 +35,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J01_VersionSeedAndWalkbackControl()
+        public void VersionSeedAndWalkbackControl()
         {
             Assert.Equal("7.3.0", inca.GetCurrentVersion());
             Assert.Equal(48271, inca.CreateSeed());
@@ -46,7 +46,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J02_OptionsModesLocksAndPaths()
+        public void OptionsModesLocksAndPaths()
         {
             Assert.True(inca.SetOption("ConfirmDialogs: On"));
             Assert.Equal("On", inca.GetOption("ConfirmDialogs"));
@@ -88,7 +88,7 @@ namespace Tests
             Assert.Equal(new[] { "CalibrationDataManager", "Viewer" }, inca.GetAllToolboxNames());
 
             // the stand-in answers its paths from its own folder, which is the tests' folder
-            string dir = Path.GetDirectoryName(typeof(Jobs6Tests).Assembly.Location) + Path.DirectorySeparatorChar;
+            string dir = Path.GetDirectoryName(typeof(ToolTests).Assembly.Location) + Path.DirectorySeparatorChar;
             string sep = Path.DirectorySeparatorChar.ToString();
             Assert.Equal(dir, inca.GetApplicationProgramPath());
             Assert.Equal(dir + "AppData" + sep, inca.GetApplicationDataPath());
@@ -100,7 +100,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J03_MonitorMenuButtonsMessageBoxesAndViews()
+        public void MonitorMenuButtonsMessageBoxesAndViews()
         {
             string folder = Path.Combine(Path.GetTempPath(), "jobs6-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -143,7 +143,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J04_LicenceManagerListsAndMakesFeaturesButGrantsNone()
+        public void LicenceManagerListsAndMakesFeaturesButGrantsNone()
         {
             DorsavelLicenseManager manager = inca.GetLicenseManager();
             DorsavelLicenseFeature mine = manager.CreateUserDefinedFeature("Jobs6Licence", "Jobs6Feature", 3, 1);
@@ -274,7 +274,7 @@ namespace Tests
     /// Cebra.exit ends every registered tool and then the process, unless the tool's start counted
     /// as made here; it runs only where that rule keeps the test run alive, with a stand-in of its own.
     /// </summary>
-    public class Jobs6ExitTests
+    public class ToolExitTests
     {
         [Fact]
         public void CebraExitShutsDownTheToolAndKeepsTheProcessThatStartedIt()

@@ -11,16 +11,16 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs J05, J06, J07 and J23 against the stand-in tool: databases, folders and items, imports of
+    /// Against the stand-in tool: databases, folders and items, imports of
     /// description files, formulas. Every test makes its own folders and files.
     /// </summary>
-    public class Jobs7Tests : IClassFixture<ToolFixture>, IDisposable
+    public class DataBaseTests : IClassFixture<ToolFixture>, IDisposable
     {
         readonly Inca inca;
         readonly IncaDataBase db;
         readonly string dir = Path.Combine(Path.GetTempPath(), "jobs7-" + Guid.NewGuid().ToString("N"));
 
-        public Jobs7Tests(ToolFixture fixture)
+        public DataBaseTests(ToolFixture fixture)
         {
             inca = fixture.Inca;
             db = inca.GetCurrentDataBase();
@@ -45,7 +45,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J05OpenSaveExportRemoveAndImportADataBase()
+        public void OpenSaveExportRemoveAndImportADataBase()
         {
             string location = inca.GetDataBasePath();
             Assert.Equal(@"C:\StandIn\Databases\Demo", location);
@@ -76,7 +76,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J06BrowseAndManageTheItemsOfAFolder()
+        public void BrowseAndManageTheItemsOfAFolder()
         {
             IncaFolder top = db.AddIncaFolder("J06_Top");
             IncaFolder subA = top.AddIncaSubFolder("J06_SubA");
@@ -124,7 +124,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J06ComponentVersionsConfigurationsAndTextSegments()
+        public void ComponentVersionsConfigurationsAndTextSegments()
         {
             IncaFolder top = db.AddIncaFolder("JCM_Top");
             HardwareConfiguration hwc = top.AddHardwareConfiguration("JCM_HWC");
@@ -151,7 +151,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J07ImportDescriptionFilesAndManageAnAutosarFolder()
+        public void ImportDescriptionFilesAndManageAnAutosarFolder()
         {
             IncaFolder folder = db.AddIncaFolder("J07_Imports");
             string a2l = Write("j07engine.a2l", "/begin PROJECT J07 /end PROJECT");
@@ -190,7 +190,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J23FormulaTypesNamesAndCoefficients()
+        public void FormulaTypesNamesAndCoefficients()
         {
             IncaFolder formulas = db.GetIncaFolder("Formulas");
             Formula seeded = Assert.IsType<Formula>(formulas.GetDataBaseItem("F_Linear"));

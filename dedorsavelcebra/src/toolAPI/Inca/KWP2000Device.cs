@@ -188,7 +188,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			{
 				// Any failure is logged and turned into null, so callers never see an exception
 				// from this method.
-				logEntry(GetType().FullName + " getCommParas: " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " getCommParas: " + e + "\n");
 				return null;
 			}
 		}
@@ -210,7 +210,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			}
 			catch (System.Exception e)
 			{
-				logEntry(GetType().FullName + " getEcuIdent: " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " getEcuIdent: " + e + "\n");
 				return null;
 			}
 		}
@@ -232,7 +232,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			}
 			catch (System.Exception e)
 			{
-				logEntry(GetType().FullName + " identifyEcu: " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " identifyEcu: " + e + "\n");
 				return null;
 			}
 		}
@@ -366,7 +366,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			}
 			catch (System.Exception e)
 			{
-				logEntry(GetType().FullName + " " + aMethodName + ": " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " " + aMethodName + ": " + e + "\n");
 			}
 			return false;
 		}
@@ -385,7 +385,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			}
 			catch (System.Exception e)
 			{
-				logEntry(GetType().FullName + " " + aMethodName + ": " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " " + aMethodName + ": " + e + "\n");
 			}
 			return false;
 		}
@@ -404,7 +404,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			}
 			catch (System.Exception e)
 			{
-				logEntry(GetType().FullName + " " + aMethodName + ": " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " " + aMethodName + ": " + e + "\n");
 			}
 			return false;
 		}
@@ -630,7 +630,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 				{
 					// Any failure, including one from newInstanceMethodCall, is logged and turned
 					// into null; no exception reaches the caller.
-					logEntry(GetType().FullName + " sendFrame: " + ((System.Exception) e) + "\n");
+					logEntry(GetType().FullName + " sendFrame: " + e + "\n");
 				}
 				return null;
 			}
@@ -683,7 +683,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 				{
 					// Failures are logged and become null here too, so every kwp2000BaseCommand
 					// caller receives null rather than an exception.
-					logEntry(GetType().FullName + " sendMessage: " + ((System.Exception) e) + "\n");
+					logEntry(GetType().FullName + " sendMessage: " + e + "\n");
 				}
 				return null;
 			}
@@ -788,7 +788,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			}
 			catch (System.Exception e)
 			{
-				logEntry(GetType().FullName + " setCyclicDiagnosticMessage:mode:delay: " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " setCyclicDiagnosticMessage:mode:delay: " + e + "\n");
 			}
 			return false;
 		}
@@ -819,7 +819,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			}
 			catch (System.Exception e)
 			{
-				logEntry(GetType().FullName + " setCyclicDiagnosticMessage:mode:delay: " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " setCyclicDiagnosticMessage:mode:delay: " + e + "\n");
 			}
 			return false;
 		}
@@ -1026,7 +1026,7 @@ namespace de.dorsavel.cebra.toolAPI.Inca
 			}
 			catch (System.Exception e)
 			{
-				logEntry(GetType().FullName + " startDiagnosticCommunication:timingParameter:baud:w1:w2:w3:w4Min:w4Max:w5:tiniL:wuP:activationLine:activationType:target:source: " + ((System.Exception) e) + "\n");
+				logEntry(GetType().FullName + " startDiagnosticCommunication:timingParameter:baud:w1:w2:w3:w4Min:w4Max:w5:tiniL:wuP:activationLine:activationType:target:source: " + e + "\n");
 			}
 			return null;
 		}

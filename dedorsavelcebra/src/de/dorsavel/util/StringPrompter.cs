@@ -166,12 +166,12 @@ namespace de.dorsavel.util
 		public virtual void  actionPerformed(System.Object event_sender, System.EventArgs e)
 		{
 			// Only Ok copies the text. Cancel leaves the value null, so prompt returns null.
-			if (event_sender == (System.Object) OkButton)
+			if (event_sender == OkButton)
 			{
 				value = TextField.Text;
 				close();
 			}
-			if (event_sender == (System.Object) CancelButton)
+			if (event_sender == CancelButton)
 				close();
 		}
 		/// <summary>

@@ -385,11 +385,11 @@ namespace de.dorsavel.cebra.socket
 						// Each run is checked against the bytes left before it is read, so a
 						// broken count throws IndexOutOfRangeException and never reads past msg.
 						checkBodyRange(msg, msgp, number, 1, 0);
-						char[] axpp = SupportClass.ToCharArray(msg);
-						string stxpp = new string(axpp, msgp, number);
+						char[] chars = SupportClass.ToCharArray(msg);
+						string charText = new string(chars, msgp, number);
 						for (int j = 0; j < number; j++)
 						{
-							char hilf = stxpp[j];
+							char hilf = charText[j];
 							message.Add(hilf);
 						}
 						msgp += number;
@@ -399,8 +399,8 @@ namespace de.dorsavel.cebra.socket
 					case 'Z': 
 						
 						checkBodyRange(msg, msgp, number, 1, 0);
-						string stxppz = System.Text.Encoding.UTF8.GetString(SupportClass.ToByteArray(msg), msgp, number);
-						message.Add(stxppz);
+						string text = System.Text.Encoding.UTF8.GetString(SupportClass.ToByteArray(msg), msgp, number);
+						message.Add(text);
 						msgp += number;
 						break;
 					
@@ -408,10 +408,10 @@ namespace de.dorsavel.cebra.socket
 						
 						// A control entry always takes one byte, whatever its stored count.
 						checkBodyRange(msg, msgp, 0, 0, 1);
-						char[] axcpx = SupportClass.ToCharArray(msg);
-						string stxxx_1 = new string(axcpx, msgp, 1);
+						char[] controlChars = SupportClass.ToCharArray(msg);
+						string controlText = new string(controlChars, msgp, 1);
 						
-						ControlSequence cs = new ControlSequence(stxxx_1[0]);
+						ControlSequence cs = new ControlSequence(controlText[0]);
 						message.Add(cs);
 						msgp++;
 						break;
@@ -419,8 +419,8 @@ namespace de.dorsavel.cebra.socket
 					case 'C': 
 						
 						checkBodyRange(msg, msgp, number, 1, 0);
-						string stx = System.Text.Encoding.UTF8.GetString(SupportClass.ToByteArray(msg), msgp, number);
-						ClassName name = new ClassName(stx);
+						string classText = System.Text.Encoding.UTF8.GetString(SupportClass.ToByteArray(msg), msgp, number);
+						ClassName name = new ClassName(classText);
 						message.Add(name);
 						msgp += number;
 						break;
@@ -431,9 +431,9 @@ namespace de.dorsavel.cebra.socket
 						// is 4.
 						checkBodyRange(msg, msgp, number, 1, 4);
 						int errorCode = convertBytesToInt(msg, msgp);
-						string st = System.Text.Encoding.UTF8.GetString(SupportClass.ToByteArray(msg), msgp + 4, number);
+						string errorText = System.Text.Encoding.UTF8.GetString(SupportClass.ToByteArray(msg), msgp + 4, number);
 						
-						ErrorHandle eh = new ErrorHandle(errorCode, st);
+						ErrorHandle eh = new ErrorHandle(errorCode, errorText);
 						message.Add(eh);
 						msgp += 4 + number;
 						break;
@@ -474,7 +474,7 @@ namespace de.dorsavel.cebra.socket
 						checkBodyRange(msg, msgp, number, 8, 0);
 						for (int j = 0; j < number; j++)
 						{
-							double hilf = (double) convertBytesToDouble(msg, msgp);
+							double hilf = convertBytesToDouble(msg, msgp);
 							message.Add(hilf);
 							msgp += 8;
 						}
@@ -494,7 +494,7 @@ namespace de.dorsavel.cebra.socket
 						checkBodyRange(msg, msgp, number, 4, 0);
 						for (int j = 0; j < number; j++)
 						{
-							int hilf = (int) convertBytesToInt(msg, msgp);
+							int hilf = convertBytesToInt(msg, msgp);
 							message.Add(hilf);
 							msgp += 4;
 						}
@@ -504,7 +504,7 @@ namespace de.dorsavel.cebra.socket
 						checkBodyRange(msg, msgp, number, 8, 0);
 						for (int j = 0; j < number; j++)
 						{
-							long hilf = (long) convertBytesToLong(msg, msgp);
+							long hilf = convertBytesToLong(msg, msgp);
 							message.Add(hilf);
 							msgp += 8;
 						}
@@ -514,7 +514,7 @@ namespace de.dorsavel.cebra.socket
 						checkBodyRange(msg, msgp, number, 2, 0);
 						for (int j = 0; j < number; j++)
 						{
-							short hilf = (short) convertBytesToShort(msg, msgp);
+							short hilf = convertBytesToShort(msg, msgp);
 							message.Add(hilf);
 							msgp += 2;
 						}
@@ -948,7 +948,7 @@ namespace de.dorsavel.cebra.socket
 		{
 			byte[] buffer = new byte[4];
 			System.Buffer.BlockCopy(b, start, buffer, 0, 4);
-			return (double) System.Convert.ToDouble(System.BitConverter.ToSingle(buffer, 0));
+			return System.Convert.ToDouble(System.BitConverter.ToSingle(buffer, 0));
 		}
 		
 		/// <summary>

@@ -737,12 +737,13 @@ namespace de.dorsavel.cebra.socket
 		
 		internal void catItem(ClassName i)
 		{
+			int number = SupportClass.ToByteArray(i.name).Length;
 			flush();
 			numOfItems++;
 			lengthHeader++;
-			lengthBody += SupportClass.ToByteArray(i.name).Length;
+			lengthBody += number;
 			formatString.Add('C');
-			formatLength.Add(SupportClass.ToByteArray(i.name).Length);
+			formatLength.Add(number);
 			message.Add(i);
 		}
 		
@@ -754,14 +755,15 @@ namespace de.dorsavel.cebra.socket
 		
 		internal void catItem(ErrorHandle i)
 		{
+			int number = SupportClass.ToByteArray(i.errmsg).Length;
 			flush();
 			numOfItems++;
-			// The header keeps only the encoded text length, and the 4 code bytes are added to the body
-			// size on top.
-			lengthBody += SupportClass.ToByteArray(i.errmsg).Length + 4;
+			// The header keeps only the encoded text length, and the 4 code bytes are added to the
+			// body size on top.
+			lengthBody += number + 4;
 			lengthHeader++;
 			formatString.Add('E');
-			formatLength.Add(SupportClass.ToByteArray(i.errmsg).Length);
+			formatLength.Add(number);
 			message.Add(i);
 		}
 		

@@ -69,6 +69,12 @@ namespace Tests
                 Assert.Throws<ErrorResultException>(() => missing.ResultInteger);
                 Assert.Equal(888, api.GetToolErrorCode());
                 Assert.Throws<WrongResultTypeException>(() => callRemote(api, "Twice", 1).ResultString);
+
+                // A class that is not registered cannot be called by its full name.
+                ClassMethodCall unregistered = api.createClassMethodCall("System.Environment", "GetEnvironmentVariable");
+                unregistered.appendParameter("PATH");
+                api.call(unregistered);
+                Assert.Throws<ErrorResultException>(() => unregistered.ResultString);
             }
             finally
             {

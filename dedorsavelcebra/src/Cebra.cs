@@ -236,7 +236,8 @@ namespace de.dorsavel.cebra
                     return aClass;
                 }
 
-                // Any failure of the type lookup yields null rather than an exception.
+                // Any failure of the type lookup yields null rather than an exception; a type
+                // found by its full name is given only when it is registered.
                 try
                 {
                     aClass = System.Type.GetType(name);
@@ -246,7 +247,7 @@ namespace de.dorsavel.cebra
                     return null;
                 }
 
-                return aClass;
+                return listOfClasses.ContainsValue(aClass) ? aClass : null;
             }
         }
 
@@ -587,6 +588,8 @@ namespace de.dorsavel.cebra
             if (cebraServerSocket == null)
             {
                 Cebra.print("Starting CEBRA server...");
+                // The tool calls closeTool back by this class's full name.
+                addClassNameAlias(typeof(Cebra).FullName, typeof(Cebra));
                 Cebra.cebraServerSocket = new CebraServerSocket(DefaultServerPort);
                 Cebra.println("done.");
             }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using de.dorsavel.cebra;
 using de.dorsavel.cebra.socket;
@@ -188,6 +190,22 @@ namespace Tests
             Assert.Equal("Maß", got.readItem(1).ClassName);
             Assert.Equal("Grüße", got.readItem(2).oHandle);
             Assert.Equal(5, got.readItem(3).oHandle);
+
+            // A message that arrives a byte at a time is read whole.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            TcpClient near = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            TcpClient far = listener.AcceptTcpClient();
+            far.NoDelay = true;
+            byte[] frame = SupportClass.ToByteArray(wide.asByteStream());
+            new Thread(() => { foreach (byte b in frame) { far.GetStream().WriteByte(b); Thread.Sleep(2); } }).Start();
+            reader.responseStream = near.GetStream();
+            got = reader.receiveCebraMessage();
+            Assert.Equal("Größe", ((ErrorHandle)got.readItem(0).oHandle).errmsg);
+            Assert.Equal(5, got.readItem(3).oHandle);
+            near.Close();
+            far.Close();
+            listener.Stop();
         }
 
         [Fact]

@@ -40,14 +40,17 @@ public class SupportClass
 	}
 
 	/// <summary>
-	/// One read of at most count bytes into target at start; -1 at the end of the stream.
+	/// Reads count bytes into target at start, fewer only at the end of the stream; -1 when it
+	/// ends before the first byte.
 	/// </summary>
 	public static int ReadInput(Stream sourceStream, sbyte[] target, int start, int count)
 	{
 		if (target.Length == 0)
 			return 0;
 		byte[] receiver = new byte[count];
-		int bytesRead = sourceStream.Read(receiver, 0, count);
+		int bytesRead = 0, read;
+		while (bytesRead < count && (read = sourceStream.Read(receiver, bytesRead, count - bytesRead)) > 0)
+			bytesRead += read;
 		if (bytesRead == 0)
 			return -1;
 		Buffer.BlockCopy(receiver, 0, target, start, bytesRead);

@@ -222,6 +222,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ARegisteredToolWithADefaultHostKeepsItsPort()
+        {
+            Assert.True(ToolClient.registerTool("PortOnlyTool", new ToolEntry(null, Cebra.DefaultServerPort)));
+            SmalltalkToolAPI api = new SmalltalkToolAPI();
+            api.init(ToolClient.initToolSocket("PortOnlyTool"));
+            try
+            {
+                Assert.Equal(6, callRemote(api, "Twice", 3).ResultInteger);
+            }
+            finally
+            {
+                ToolClient.shutDownToolClient("PortOnlyTool", 1000);
+            }
+        }
+
+        [Fact]
         public void ShutDownClosesTheConnectionAndReleasesOpenOrders()
         {
             SmalltalkToolAPI api = connect("SlowTool");

@@ -376,7 +376,7 @@ namespace de.dorsavel.cebra.socket {
         public static bool registerTool(string tool, ToolEntry entry)
         {
             if (tableOfTools[tool] != null) return false;
-            ToolEntry n = new ToolEntry();
+            ToolEntry n = new ToolEntry(entry.host, entry.port);
             bool newEntry = false;
             if (entry.host == null)
             {

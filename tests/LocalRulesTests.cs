@@ -160,10 +160,10 @@ namespace Tests
             sleep.waitFor();
             Assert.True(DateTime.Now - started < TimeSpan.FromSeconds(20));
 
-            // Without a started program, end and waitFor only log, and waitFor gives 0.
+            // Without a started program, end and waitFor only log, and waitFor gives -1.
             ExeAPI never = new ExeAPI("sleep", "30");
             never.end();
-            Assert.Equal(0, never.waitFor());
+            Assert.Equal(-1, never.waitFor());
         }
     }
 }

@@ -100,9 +100,8 @@ namespace de.dorsavel.cebra.toolAPI
 			{
 				Cebra.println("Exception waiting for "+command+". "+e);
 			}
-			// 0 is returned on any failure as well, so callers cannot tell it apart from a normal
-			// exit code 0.
-			return 0;
+			// -1 is returned on any failure, so callers can tell it apart from a normal exit code 0.
+			return -1;
 		}
 	}
 }
